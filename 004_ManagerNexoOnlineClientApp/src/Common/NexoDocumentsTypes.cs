@@ -1,0 +1,21 @@
+namespace ManagerNexoOnline.ClientApp.Common
+{
+    /// <summary>
+    /// Numbering starts at 1, so the default value 0 matches no member.
+    /// </summary>
+    enum NexoDocumentsTypes
+	{
+		FS=1,
+        ZK=2,
+		PW=3,
+		FZ=4,
+		WZ=5,
+		IW=6,
+		IS=7,
+		MMW=8,
+		PZ=9,
+		PA=10,
+		RW=11,
+        ZD=12
+	}
+}

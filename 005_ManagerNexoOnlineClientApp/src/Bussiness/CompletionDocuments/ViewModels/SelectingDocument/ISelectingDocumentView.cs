@@ -1,0 +1,18 @@
+using System.Collections.Generic;
+using MVVMMVC;
+using MVVMMVC.Views;
+using CustomListViewPanel.ViewModel;
+
+namespace ManagerNexoOnline.ClientApp.Bussiness.CompletionDocuments.ViewModels.SelectingDocument
+{
+    /// <summary>
+    /// List view for documents. The rows are passed as objects, and the columns shown are set
+    /// separately.
+    /// </summary>
+    public interface ISelectingDocumentView : IView
+    {
+        void SetDocuments(List<object> documents);
+
+        void SetPropertiesToDisplay(List<PropertyToDisplay> PropertiesToDisplay);
+    }
+}

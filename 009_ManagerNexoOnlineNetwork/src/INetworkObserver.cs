@@ -1,0 +1,7 @@
+namespace ManagerNexoOnline.Network
+{
+    public interface INetworkObserver
+    {
+        void Update(NetworkInfo info, object data);
+    }
+}

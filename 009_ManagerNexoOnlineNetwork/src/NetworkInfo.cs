@@ -1,0 +1,14 @@
+namespace ManagerNexoOnline.Network
+{
+    public enum NetworkInfo
+    {
+        ErrorStartServer,
+        ServerStartedSuccesfull,
+        ServerStopped,
+        ClientConnected,
+        ClientSendCommand,
+        ClientDisconnected,
+        ClientInactivityTimeout,
+        ClientPingTimeout
+    }
+}

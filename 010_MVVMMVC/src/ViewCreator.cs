@@ -1,0 +1,19 @@
+using System.Reflection;
+using MVVMMVC.Views;
+
+namespace MVVMMVC
+{
+    /// <summary>
+    /// Builds a view by reflection from its type name and a constructor that takes the view model.
+    /// </summary>
+    public class ViewCreator
+    {
+        public static IView Create(Assembly assembly, string viewName, BaseViewModel viewModel)
+        {
+            Assembly executingAssembly = Assembly.GetExecutingAssembly();
+            // The lookup uses the given assembly, not the executing one. The result is null if no
+            // constructor matches or the type does not implement IView.
+            return executingAssembly.CreateInstance(assembly, viewName, viewModel) as IView;
+        }
+    }
+}

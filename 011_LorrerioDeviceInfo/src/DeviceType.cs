@@ -1,0 +1,28 @@
+namespace Lorrerio.DeviceInfo
+{
+    /// <summary>
+    /// Unknown is fixed at 999; the other members are numbered by position, so inserting or
+    /// reordering members shifts their values.
+    /// </summary>
+    public enum DeviceType
+    {
+        Datalogic,
+        Motorola,
+        Cipherlab,
+        Unitech,
+        Honeywell,
+        Opticon7000,
+        WinMobile,
+        Casio,
+
+        HoneywellWEH,
+        Honeywell60S,
+
+        Noname,
+        Opticon,
+        Argox,
+        HandHeld,
+
+        Unknown = 999
+    }
+}

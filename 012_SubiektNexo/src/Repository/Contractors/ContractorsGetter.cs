@@ -1,0 +1,59 @@
+using System;
+using System.Collections.Generic;
+
+using InsERT.Moria.ModelDanych;
+
+using SubiektNexo.Repository.Mapping;
+using SubiektNexo.Sfera.Data;
+
+using Contractor = TradingPrograms.Data.Contractor;
+using Exception = System.Exception;
+using IContractor = TradingPrograms.Data.IContractor;
+
+using TradingPrograms.Data;
+
+namespace SubiektNexo.Repository.Contractors
+{
+	internal abstract class ContractorsGetter
+	{
+        protected SferaContext _sferaContext;
+        protected abstract IEnumerable<Podmiot> LoadContractors();
+
+		public ContractorsGetter(IUser subiektOperator)
+		{
+            _sferaContext = new SferaContext(subiektOperator);
+        }
+
+		/// <summary>
+		/// A mapping failure stops the loop and returns the contractors mapped so far, with no
+		/// error reported.
+		/// </summary>
+		public IEnumerable<IContractor> Get()
+		{
+            // Loading happens outside the try, so errors from the query itself reach the caller.
+            IEnumerable<Podmiot> contractors = LoadContractors();
+            var contractorsForNexo = new List<IContractor>();
+
+            try
+            {
+                foreach (var contractor in contractors)
+                {
+                    IContractor contractorForNexo = MapContractor(contractor);
+
+                    contractorsForNexo.Add(contractorForNexo);
+                }
+            }
+            catch(Exception) 
+            {
+                return contractorsForNexo;
+            }
+ 
+			return contractorsForNexo;
+		}
+
+		private IContractor MapContractor(Podmiot contractor)
+		{
+			return new ContractorMapper().Map(contractor);
+		}
+	}
+}

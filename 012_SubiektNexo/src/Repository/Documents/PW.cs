@@ -1,0 +1,71 @@
+using InsERT.Moria.Wydruki.Enums;
+using SubiektNexo.Repository.Documents._PW;
+using System.Collections.Generic;
+using System.Linq;
+using TradingPrograms.Data;
+
+namespace SubiektNexo.Repository.Documents
+{
+    /// <summary>
+    /// Repository for document type 3; basing on another document and updating are no-ops.
+    /// </summary>
+    class PW : SubiektNexoDocument
+    {
+        /// <summary>
+        /// Type code that restricts every GetDocuments query to this document type.
+        /// </summary>
+        private readonly int _documentTypeId = 3;
+
+        public PW(IUser subiektOperator) : base(subiektOperator)
+        {
+        }
+
+        public override void Create(IDocument document)
+        {
+            new CreatorPW(_sferaContext).Create(document);
+        }
+
+        public override void CreateBasedOn(IDocument document, int baseDocumentId, int? baseDocumentTypeId)
+        {
+            // No-op, so a request to build this type from another document is ignored.
+            return;
+        }
+
+        public override IEnumerable<IDocument> GetAll()
+        {
+            return new GetDocuments(_documentTypeId, _sferaContext).All();
+        }
+
+        public override IEnumerable<IDocument> GetByDateTime(System.DateTime dateTimeFrom, System.DateTime dateTimeTo)
+        {
+            return new GetDocuments(_documentTypeId, _sferaContext).ByDateTime(dateTimeFrom, dateTimeTo);
+        }
+
+        public override IEnumerable<IDocument> GetById(int id)
+        {
+            return new GetDocuments(_documentTypeId, _sferaContext).ById(id);
+        }
+
+        public override IEnumerable<IDocument> GetByName(string name)
+        {
+            return new GetDocuments(_documentTypeId, _sferaContext).ByName(name);
+        }
+
+        public override void Print(IDocument document)
+        {
+            // Looked up in the same InternalRevenue set that RW uses; a missing id leaves null for
+            // the printer.
+            var originalDocument = _sferaContext.InternalRevenue.GetById(document.Id)
+                .Cast<InsERT.Moria.ModelDanych.Dokument>()
+                .FirstOrDefault();
+
+            new DocumentsPrinter(_sferaContext).Print(originalDocument, TypWzorcaWydruku.TWPw);
+        }
+
+        public override void Update(IDocument document)
+        {
+            // No-op, so changes to an existing document of this type are never persisted.
+            return;
+        }
+    }
+}
