@@ -254,11 +254,11 @@ namespace ManagerNexoOnline.Network
 
                     _lastActivity = DateTime.Now;
 
-                    KomunikatClass komunikat = new KomunikatClass(RodzajTabeli.Bd);
+                    KomunikatClass komunikat = new KomunikatClass(RodzajTabeli.Pusta);
                     ms.Position = 0;
                     komunikat.Tabela.ReadXml(ms);
 
-                    if (komunikat.KomunikatKomenda == Komenda.CloseConnection)
+                    if (komunikat.KomunikatKomenda == Komenda.Disconnect)
                     {
                         break;
                     }
