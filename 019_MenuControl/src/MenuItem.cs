@@ -1,0 +1,10 @@
+using System.Collections.Generic;
+
+namespace MenuControl
+{
+    public class MenuItem : IMenuItem
+    {
+        public string MainItem { get; set; }
+        public IEnumerable<string> SubItems { get; set; }
+    }
+}
