@@ -24,6 +24,11 @@ namespace MVVMMVC
            ((ICommand)sender).Execute(parameter);
         }
 
+        public void Execute(object sender)
+        {
+            Execute(sender, null);
+        }
+
         private ICommand _returnCommand;
         public ICommand ReturnCommand
         {

@@ -23,6 +23,17 @@ namespace Lorrerio.DeviceInfo
         Argox,
         HandHeld,
 
+        PC,
+        QT6,
+        QT6B,
+        QT6B_RP,
+        Psion7530,
+        Symbol2800,
+        DATALOGIC,
+        HONEYWELL,
+        WEH_60SRF,
+        WEH_60SWIFI,
+
         Unknown = 999
     }
 }
