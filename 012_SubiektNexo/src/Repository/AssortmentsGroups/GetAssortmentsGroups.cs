@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 
 using TradingPrograms.Data;
-using TradingPrograms.Data.Converters;
 
 using Exception = System.Exception;
 using NotImplementedException = System.NotImplementedException;

@@ -5,8 +5,6 @@ using SubiektNexo.Repository.Mapping;
 using Exception = System.Exception;
 
 using TradingPrograms.Data;
-using SubiektNexo.Matchers;
-using TradingPrograms.Data.Converters;
 using InsERT.Moria.API;
 
 namespace SubiektNexo.Repository.DocumentsStatuses

@@ -1,6 +1,5 @@
 using System;
 
-using TradingPrograms.Data.Converters;
 using NotImplementedException = System.NotImplementedException;
 using IDocument = TradingPrograms.Data.IDocument;
 using SubiektNexo.Sfera.Data;

@@ -1,7 +1,5 @@
 using InsERT.Moria.Inwentaryzacja;
 using InsERT.Moria.ModelDanych;
-using SubiektNexo.Model;
-using SubiektNexo.Repository.Documents.PlacementOfAdvances;
 using SubiektNexo.Sfera.Data;
 using System;
 using TradingPrograms.Data;

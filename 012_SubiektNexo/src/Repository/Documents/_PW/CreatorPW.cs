@@ -1,15 +1,13 @@
 using InsERT.Moria.Dokumenty.Logistyka;
 using InsERT.Moria.ModelDanych;
-using SubiektNexo.Model;
-using SubiektNexo.Repository.Documents.PlacementOfAdvances;
 using SubiektNexo.Sfera.Data;
 using System;
 using TradingPrograms.Data;
 
-using PW = InsERT.Moria.Dokumenty.Logistyka.IPrzychodWewnetrzny;
 
 namespace SubiektNexo.Repository.Documents._PW
 {
+    using PW = InsERT.Moria.Dokumenty.Logistyka.IPrzychodWewnetrzny;
     /// <summary>
     /// Creates an internal receipt; unlike the supplier receipt it has no contractor and the issuer
     /// is set only as a person.

@@ -1,15 +1,13 @@
 using InsERT.Moria.Dokumenty.Logistyka;
 using InsERT.Moria.ModelDanych;
-using SubiektNexo.Model;
-using SubiektNexo.Repository.Documents.PlacementOfAdvances;
 using SubiektNexo.Sfera.Data;
 using System;
 using TradingPrograms.Data;
 
-using PZ = InsERT.Moria.Dokumenty.Logistyka.IPrzyjecieZewnetrzne;
 
 namespace SubiektNexo.Repository.Documents._PZ
 {
+    using PZ = InsERT.Moria.Dokumenty.Logistyka.IPrzyjecieZewnetrzne;
     /// <summary>
     /// Creates a goods receipt from a supplier and reports its id and full number back into the
     /// passed document.

@@ -1,15 +1,14 @@
 using InsERT.Moria.Dokumenty.Logistyka;
 using InsERT.Moria.ModelDanych;
-using SubiektNexo.Model;
 using SubiektNexo.Sfera.Data;
 using System;
 using System.Linq;
 using TradingPrograms.Data;
 
-using PZ = InsERT.Moria.Dokumenty.Logistyka.IPrzyjecieZewnetrzne;
 
 namespace SubiektNexo.Repository.Documents._PZ
 {
+    using PZ = InsERT.Moria.Dokumenty.Logistyka.IPrzyjecieZewnetrzne;
     /// <summary>
     /// Creates a goods receipt that realises the supplier order whose id is given to the
     /// constructor, keeping only the quantities sent in the document.

@@ -74,7 +74,7 @@ namespace SubiektNexo.Repository.Documents._RW
 
         private InsERT.Moria.Dokumenty.Logistyka.IRozchodWewnetrzny GetRW()
         {
-            return _sferaContext.InternalExpenditure.Create(_sferaContext.Configurations.ForRW());
+            return (InsERT.Moria.Dokumenty.Logistyka.IRozchodWewnetrzny)_sferaContext.InternalExpenditure.Create(_sferaContext.Configurations.ForRW());
         }
     }
 }

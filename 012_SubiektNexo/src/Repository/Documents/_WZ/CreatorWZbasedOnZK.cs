@@ -88,7 +88,7 @@ namespace SubiektNexo.Repository.Documents._WZ
 
         private InsERT.Moria.Dokumenty.Logistyka.IWydanieZewnetrzne GetWz()
         {
-            return _sferaContext.ExternalReleases.Create(_sferaContext.Configurations.ForWZ());
+            return (InsERT.Moria.Dokumenty.Logistyka.IWydanieZewnetrzne)_sferaContext.ExternalReleases.Create(_sferaContext.Configurations.ForWZ());
         }
     }
 }

@@ -75,7 +75,7 @@ namespace SubiektNexo.Repository.Documents._ZD
 
         private InsERT.Moria.Dokumenty.Logistyka.IZamowienieDoDostawcy GetZd()
         {
-            return _sferaContext.ProvidersOrders.Create(_sferaContext.Configurations.ForZD());
+            return (InsERT.Moria.Dokumenty.Logistyka.IZamowienieDoDostawcy)_sferaContext.ProvidersOrders.Create(_sferaContext.Configurations.ForZD());
         }
     }
 }
