@@ -16,7 +16,7 @@ namespace ManagerNexoOnline.ClientApp
             }
             else
             {
-                path = path.Replace("file:\\", "");
+                path = path.Replace("file:\\", "").Replace("file:", "");
             }
             return path;
         }

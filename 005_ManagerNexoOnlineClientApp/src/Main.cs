@@ -18,6 +18,7 @@ using ManagerNexoOnline.ClientApp.Data.Services.CompletionDocuments;
 using ManagerNexoOnline.ClientApp.Data.Services.PriceChecker;
 using ManagerNexoOnline.ClientApp.Data.Services.Documents;
 using ManagerNexoOnline.ClientApp.Device;
+using Message = ManagerNexoOnline.ClientApp.Klasy.Message;
 using ManagerNexoOnline.ClientApp.Bussiness.PriceChecker.Controller;
 using ManagerNexoOnline.ClientApp.Bussiness.Common;
 

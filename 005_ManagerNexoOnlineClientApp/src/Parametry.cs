@@ -83,7 +83,7 @@ namespace ManagerNexoOnline.ClientApp
         }
         public static void SaveParameters()
         {
-            String sciezkaExe = Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase);
+            String sciezkaExe = new ApplicationPath().Get();
 
             String alternativeDir = sciezkaExe + "\\config.cfg";
             String clear = alternativeDir.Replace("file:\\", "");
@@ -107,7 +107,7 @@ namespace ManagerNexoOnline.ClientApp
         }
         public static bool LoadParameters()
         {
-            String sciezkaExe = Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase);
+            String sciezkaExe = new ApplicationPath().Get();
 
             String alternativeDir=sciezkaExe+"\\config.cfg";
             String clear = alternativeDir.Replace("file:\\", "");

@@ -10,14 +10,9 @@ using ManagerNexoOnline.ClientApp.Okna;
 using ManagerNexoOnline.ClientApp.Klasy;
 using ManagerNexoOnline.ClientApp.Klasy.Interfaces;
 using ManagerNexoOnline.ClientApp.Data.Services;
-using ManagerNexoOnline.ClientApp.Bussiness.HomePage.Views;
 using System.Windows.Forms;
-using ManagerNexoOnline.ClientApp.Bussiness.HomePage.ViewModels.BasicMenu;
 using MVVMMVC.Views;
 using System.Data.SqlServerCe;
-using ManagerNexoOnline.ClientApp.Data.EntityFramework;
-using ManagerNexoOnline.ClientApp.Data.Repository;
-using ManagerNexoOnline.ClientApp.Klasy.Dostep;
 
 
 namespace ManagerNexoOnline.ClientApp

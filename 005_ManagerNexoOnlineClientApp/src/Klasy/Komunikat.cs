@@ -112,9 +112,7 @@ namespace ManagerNexoOnline.ClientApp.Klasy
         }
 
         /// <summary>
-        /// typTabeli must be Towar, Dokument, Kontrahent or DokumentKompletacja, because the lines
-        /// below need Tabela to be set. Only Towar gets predefined columns; the other types start
-        /// with an empty table.
+        /// Only Towar gets predefined columns; the other types start with an empty table.
         /// </summary>
         public Komunikat(TypTabeli typTabeli)
         {
@@ -126,7 +124,7 @@ namespace ManagerNexoOnline.ClientApp.Klasy
             if (typTabeli == TypTabeli.Dokument)
                 this.Tabela = new DataTable("Komunikat");
 
-            if (typTabeli == TypTabeli.Kontrahent)
+            if (typTabeli == TypTabeli.Pusta)
                 this.Tabela = new DataTable("Komunikat");
 
             if (typTabeli == TypTabeli.DokumentKompletacja)

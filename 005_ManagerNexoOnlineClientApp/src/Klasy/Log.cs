@@ -10,7 +10,7 @@ namespace ManagerNexoOnline.ClientApp.Klasy
         {
             try
             {
-                using (StreamWriter sw = File.CreateText(Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().GetName().CodeBase) + "\\" + "log.txt"))
+                using (StreamWriter sw = File.CreateText(new ApplicationPath().Get() + "\\" + "log.txt"))
                 {
                     sw.WriteLine("Data: " + DateTime.Now.ToString());
                     sw.WriteLine("msg: " + komunikat);

@@ -240,10 +240,9 @@ namespace ManagerNexoOnline.ClientApp.Okna
 
         public IEnumerable<string> LoadPrinterTemplates()
         {
-            // CodeBase gives the assembly's location. The templates folder is resolved relative to
-            // that directory, because the platform has no current-directory concept.
-            string executablePath = System.Reflection.Assembly.GetExecutingAssembly().GetName().CodeBase;
-            string folderPath = System.IO.Path.GetDirectoryName(executablePath);
+            // The templates folder is resolved relative to the program's folder, because the
+            // platform has no current-directory concept.
+            string folderPath = new ApplicationPath().Get();
             folderPath = System.IO.Path.Combine(folderPath, Parametry.LabelPrinterTemplatesCatalog);
 
             string[] pliki = new string[0];
@@ -505,19 +504,19 @@ namespace ManagerNexoOnline.ClientApp.Okna
         {
             // Name is the fallback when no radio button is checked, for example when the stored
             // value matched none of the cases on load.
-            ManagerNexoOnline.ClientApp.Common.DisplayingProductsOnListSettings settings = Common.DisplayingProductsOnListSettings.Name;
+            DisplayingProductsOnListSettings settings = DisplayingProductsOnListSettings.Name;
 
             if (radioButtonDocumentsDisplayingProductSettingsSymbol.Checked)
-                settings = ManagerNexoOnline.ClientApp.Common.DisplayingProductsOnListSettings.Symbol;
+                settings = DisplayingProductsOnListSettings.Symbol;
 
             if (radioButtonDocumentsDisplayingProductSettingsName.Checked)
-                settings = ManagerNexoOnline.ClientApp.Common.DisplayingProductsOnListSettings.Name;
+                settings = DisplayingProductsOnListSettings.Name;
 
             if (radioButtonDocumentsDisplayingProductSettingsSymbolName.Checked)
-                settings = ManagerNexoOnline.ClientApp.Common.DisplayingProductsOnListSettings.Symbol_Name;
+                settings = DisplayingProductsOnListSettings.Symbol_Name;
 
             if (radioButtonDocumentsDisplayingProductSettingsNameSymbol.Checked)
-                settings = ManagerNexoOnline.ClientApp.Common.DisplayingProductsOnListSettings.Name_Symbol;
+                settings = DisplayingProductsOnListSettings.Name_Symbol;
 
             Parametry.DocumentsDisplayingProductsSettings = new DisplayingProductsSettings().ConvertSettingToInt(settings);
         }

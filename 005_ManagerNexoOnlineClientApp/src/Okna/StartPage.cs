@@ -7,6 +7,7 @@ using ManagerNexoOnline.ClientApp.Klasy.Interfaces;
 using CustomListViewPanel;
 using System.Reflection;
 using ManagerNexoOnline.ClientApp.Bussiness.Common;
+using Message = ManagerNexoOnline.ClientApp.Klasy.Message;
 
 namespace ManagerNexoOnline.ClientApp.Okna
 {

@@ -2,10 +2,7 @@ using System.Data.SqlServerCe;
 using System.Net;
 using Datalogic.API;
 using Honeywell.WinCE.Network.RF80211;
-using ManagerNexoOnline.ClientApp.Bussiness.AddingDocument.DataManagement;
-using ManagerNexoOnline.ClientApp.Events;
 using ManagerNexoOnline.ClientApp.Klasy;
-using ManagerNexoOnline.ClientApp.Observer;
 using System.Timers;
 
 namespace ManagerNexoOnline.ClientApp.Wireless

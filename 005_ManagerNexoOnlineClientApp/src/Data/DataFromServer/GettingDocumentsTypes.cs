@@ -1,14 +1,10 @@
 using System;
 using System.Collections.Generic;
-using ManagerNexoOnline.ClientApp.Bussiness.AddingDocument.Models;
 using ManagerNexoOnline.ClientApp.Data;
 using System.Data;
 using System.Data.SqlServerCe;
 using ManagerNexoOnline.ClientApp.Common;
 using ManagerNexoOnline.ClientApp.BazaDanych.Models;
-using ManagerNexoOnline.ClientApp.Bussiness.AddingDocument.Models.Interfaces;
-using ManagerNexoOnline.ClientApp.Bussiness.ShowDocument.Models;
-using ManagerNexoOnline.ClientApp.Bussiness.Synchronize.Models;
 
 namespace ManagerNexoOnline.ClientApp.Data.DataFromServer
 {

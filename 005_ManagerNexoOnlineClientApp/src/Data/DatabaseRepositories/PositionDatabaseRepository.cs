@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
 using ManagerNexoOnline.ClientApp.BazaDanych.Repositories;
-using ManagerNexoOnline.ClientApp.Data.Services.Positions;
 using ManagerNexoOnline.ClientApp.BazaDanych.Models;
-using ManagerNexoOnline.ClientApp.Data.Services.Products;
 
 
 namespace ManagerNexoOnline.ClientApp.Data.DatabaseRepositories

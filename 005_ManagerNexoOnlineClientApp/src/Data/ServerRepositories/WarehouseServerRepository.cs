@@ -3,7 +3,6 @@ namespace ManagerNexoOnline.ClientApp.Data.ServerRepositories
     using System.Collections.Generic;
     using ManagerNexoOnline.ClientApp.BazaDanych.Models;
     using ManagerNexoOnline.ClientApp.Data.DataFromServer;
-    using ManagerNexoOnline.ClientApp.Data.Repository;
 
     internal class WarehouseServerRepository
     {
