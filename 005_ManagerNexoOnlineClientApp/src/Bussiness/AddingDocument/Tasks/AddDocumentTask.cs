@@ -17,7 +17,7 @@ namespace ManagerNexoOnline.ClientApp.Bussiness.AddingDocument.Tasks
         // c-tors
         public AddDocumentTask(IAddingDocumentService addingDocumentService)
         {
-            TaskId = (int)Parametry.TaskId.AddDocument;
+            TaskId = (int)AddingDocumentTasks.AddDocument;
             _addingDocumentService = addingDocumentService;
         }
         // methods

@@ -4,7 +4,6 @@ using ManagerNexoOnline.ClientApp.Bussiness.AddingDocument.ViewModels;
 using ManagerNexoOnline.ClientApp.BazaDanych.Models;
 using MVVMMVC;
 using MVVMMVC.Views;
-using ManagerNexoOnline.ClientApp.Blachy;
 
 namespace ManagerNexoOnline.ClientApp.Bussiness.AddingDocument.Views
 {

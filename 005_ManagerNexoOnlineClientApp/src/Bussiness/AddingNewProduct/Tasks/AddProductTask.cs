@@ -1,9 +1,7 @@
 using System.Windows.Forms;
 using MVVMMVC;
 using ManagerNexoOnline.ClientApp.Klasy;
-using ManagerNexoOnline.ClientApp.Bussiness.AddingNewDocument.Views;
 using ManagerNexoOnline.ClientApp.Data;
-using ManagerNexoOnline.ClientApp.Data.Services.AddingNewDocument;
 using ManagerNexoOnline.ClientApp.Data.Services.AddingPositionsToDocument;
 using ManagerNexoOnline.ClientApp.Bussiness.AddingNewProduct.ViewModels.AddingProduct;
 using ManagerNexoOnline.ClientApp.Bussiness.AddingNewProduct.Views;

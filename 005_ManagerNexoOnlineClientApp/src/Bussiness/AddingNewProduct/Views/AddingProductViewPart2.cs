@@ -6,7 +6,6 @@ using MVVMMVC;
 using MVVMMVC.Views;
 
 using ManagerNexoOnline.ClientApp.Bussiness.AddingNewProduct.ViewModels.AddingProduct;
-using ManagerNexoOnline.ClientApp.Data.Services.Interfaces;
 using ManagerNexoOnline.ClientApp.UI;
 
 namespace ManagerNexoOnline.ClientApp.Bussiness.AddingNewProduct.Views

@@ -21,7 +21,7 @@ namespace ManagerNexoOnline.ClientApp.Bussiness.AddingPositionsToDocument.Tasks
 
         public AddPositionTask(IAddingPositionsToDocumentService addingPositionsToDocumentService)
         {
-            TaskId = (int)Tasks.AddPositionTask;
+            TaskId = (int)AddingPositionsToDocumentTasks.AddPosition;
 
             _addingPositionsToDocumentService = addingPositionsToDocumentService;
         }
@@ -40,7 +40,7 @@ namespace ManagerNexoOnline.ClientApp.Bussiness.AddingPositionsToDocument.Tasks
             var position = CreateAndGetPosition(product, quantityToAdd);
             AddPositionToDocument(position);
             // Back is raised even when adding failed; the error is only shown as a message.
-            InvokeTaskExecutedEvent((int)Events.Back, true);
+            InvokeTaskExecutedEvent((int)AddingPositionsToDocumentTasks.DisplaySearchingProductsView, true);
         }
 
         private void AddPositionToDocument(Position position)

@@ -22,7 +22,7 @@ namespace ManagerNexoOnline.ClientApp.Bussiness.AddingPositionsToDocument.Tasks
 
         public DisplayAddingProductQuantityViewTask(IAddingPositionsToDocumentService addingPositionsToDocumentService)
         {
-            TaskId = (int)TaskId_En.DisplayAddingProductQuantityView_DocumentView;
+            TaskId = (int)AddingPositionsToDocumentTasks.DisplayAddingProductQuantityView;
             _addingPositionsToDocumentService = addingPositionsToDocumentService;
         }
 
@@ -90,14 +90,14 @@ namespace ManagerNexoOnline.ClientApp.Bussiness.AddingPositionsToDocument.Tasks
         {
             // The quantity is passed on as raw text; the task that handles this id receives it
             // unparsed.
-            base.InvokeTaskExecutedEvent((int)TaskId_En.SubstractProductQuantityAvailable_Return_DocumentView, new object[] { product, quantityToAdd });
+            base.InvokeTaskExecutedEvent((int)AddingPositionsToDocumentTasks.ValidationQuantity, new object[] { product, quantityToAdd });
         }
 
         private void ReturnRequestEvent()
         {
             // Leaving the screen goes back to product id reading with a false flag as its only
             // parameter.
-            base.InvokeTaskExecutedEvent((int)TaskId_En.GOTO_ProductIdRead_DocumentView, new object[] { false });
+            base.InvokeTaskExecutedEvent((int)AddingPositionsToDocumentTasks.DisplaySearchingProductsView, new object[] { false });
         }
     }
 }

@@ -13,7 +13,7 @@ namespace ManagerNexoOnline.ClientApp.Bussiness.AddingPositionsToDocument.Tasks
         // c-tors
         public DisplaySearchingProductsViewTask()
         {
-            TaskId = (int)Parametry.TaskId.DisplaySearchingProductsView;
+            TaskId = (int)AddingPositionsToDocumentTasks.DisplaySearchingProductsView;
         }
         // methods
         public override void Execute(object[] parameters)
@@ -54,7 +54,7 @@ namespace ManagerNexoOnline.ClientApp.Bussiness.AddingPositionsToDocument.Tasks
         {
             // The search itself is left to the SearchProduct task, which receives the text and the
             // search method in this order.
-            InvokeTaskExecutedEvent((int)Parametry.TaskId.SearchProduct, new object[] { searchedText, searchingProductMethod });
+            InvokeTaskExecutedEvent((int)AddingPositionsToDocumentTasks.SearchProduct, new object[] { searchedText, searchingProductMethod });
         }
         private void ReturnRequestEvent()
         {

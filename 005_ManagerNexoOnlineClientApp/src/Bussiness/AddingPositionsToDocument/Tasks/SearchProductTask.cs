@@ -49,7 +49,7 @@ namespace ManagerNexoOnline.ClientApp.Bussiness.AddingPositionsToDocument.Tasks
             ICollection<Product> products = FindProducts(searchedText, searchingProductMethod);
 
             //wyslanie powiadomienia o wyszukanych produktach
-            InvokeTaskExecutedEvent((int)AddingPositionsToDocumentTasks.TaskPartExecuted.ProductsFinded, products);
+            InvokeTaskExecutedEvent((int)AddingPositionsToDocumentTasks.SelectingProduct, products);
         }
 
         public override void Init()

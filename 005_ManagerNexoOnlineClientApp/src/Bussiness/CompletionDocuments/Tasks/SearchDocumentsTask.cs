@@ -58,9 +58,9 @@ namespace ManagerNexoOnline.ClientApp.Bussiness.CompletionDocuments.Tasks
             ServiceInfo serviceInfo = new ServiceInfo();
 
             IEnumerable<Document> documents;
-            // Any method other than ByDocumentDate searches by number. A date search ignores
+            // Any method other than ByDate searches by number. A date search ignores
             // dateRange and documentName; a number search ignores date and documentType.
-            if (searchingMethod == SearchingMethods.ByDocumentDate)
+            if (searchingMethod == SearchingMethods.ByDate)
             {
                 documents = _completionDocumentsService.GetDocumentsInfoByDate(date, 
                     documentType, warehouse, ref serviceInfo);

@@ -64,8 +64,7 @@ namespace ManagerNexoOnline.ClientApp.Bussiness.CompletionDocuments.Views
         {
             SetButtonColors((BetterButton)sender);
             DisplayView(_searchingByDateView);
-            // Switching to date search also runs the date search command; switching to number
-            // search runs nothing.
+            // Switching the page also switches the search method through its command.
             _viewModel.Execute(_viewModel.SearchByDateCommand, null);
         }
 
@@ -73,6 +72,7 @@ namespace ManagerNexoOnline.ClientApp.Bussiness.CompletionDocuments.Views
         {
             SetButtonColors((BetterButton)sender);
             DisplayView(_searchingByNumberView);
+            _viewModel.Execute(_viewModel.SearchByNumberCommand, null);
         }
 
         #region IView Members

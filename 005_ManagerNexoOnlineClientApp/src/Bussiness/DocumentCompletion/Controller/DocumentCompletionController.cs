@@ -34,7 +34,7 @@ namespace ManagerNexoOnline.ClientApp.Bussiness.DocumentCompletion.Controller
             _documentCompletionService = documentCompletionService;
             UpdateMainViewModelData();
             Init();
-            ExecuteTask((int)Tasks.Task.SelectingActionView);
+            ExecuteTask((int)DocumentCompletionTasks.DisplaySelectingPositionsView);
         }
 
         #endregion
@@ -61,12 +61,12 @@ namespace ManagerNexoOnline.ClientApp.Bussiness.DocumentCompletion.Controller
 
         private void ExitRequestEvent()
         {
-            base.ExecuteTask((int)Tasks.Task.FinishingCompletionProcess);
+            base.ExecuteTask((int)DocumentCompletionTasks.FinishingCompletionProcess);
         }
 
         private void RealiseDocumentRequestEvent()
         {
-            base.ExecuteTask((int)Tasks.Task.DocumentRealisation);
+            base.ExecuteTask((int)DocumentCompletionTasks.DocumentRealisation);
         }
 
         /// <summary>

@@ -9,23 +9,23 @@ namespace ManagerNexoOnline.ClientApp.Bussiness.DocumentCompletion.Tasks
         IDocumentCompletionService _documentCompletionService;
         public CheckingIfCompletionIsFinishedTask(IDocumentCompletionService documentCompletionService)
         {
-            TaskId = (int)DocumentCompletionTask.Tasks.CheckingIfDocumentCompletionIsFinished;
+            TaskId = (int)DocumentCompletionTasks.CheckingIfCompletionIsFinished;
             _documentCompletionService = documentCompletionService;
         }
         /// <summary>
-        /// Completed documents go on to the print question; all others, including when the check
-        /// failed, return to the documents view.
+        /// Completed documents go on to their realisation; all others, including when the check
+        /// failed, return to the positions view.
         /// </summary>
         public override void Execute(object[] parameters)
         {
             if (this.IsDocumentCompleted())
             {
                 base.DisplayInfo("Dokument został skompletowany", false);
-                base.InvokeTaskExecutedEvent((int)DocumentCompletionTask.Tasks.AskIfPrintDocument);
+                base.InvokeTaskExecutedEvent((int)DocumentCompletionTasks.DocumentRealisation);
             }
             else
             {
-                base.InvokeTaskExecutedEvent((int)DocumentCompletionTask.Tasks.DisplayDocumentsView);
+                base.InvokeTaskExecutedEvent((int)DocumentCompletionTasks.DisplaySelectingPositionsView);
             }
         }
 

@@ -21,14 +21,15 @@ namespace ManagerNexoOnline.ClientApp.Bussiness.DocumentCompletion.Tasks
         #region Functions
         public override void Execute(object[] parameters)
         {
-            // Exactly one event is raised per call: Sucessed when the service allows realisation,
-            // otherwise Failed.
+            // Exactly one event is raised per call: the realisation view when the service allows
+            // realisation, otherwise back to the positions list after a message.
             if (_documentCompletionService.DocumentCanBeRealised)
             {
-                base.InvokeTaskExecutedEvent(TaskResult.Sucessed);
+                base.InvokeTaskExecutedEvent((int)DocumentCompletionTasks.DisplayDocumentRealisationView);
                 return;
             }
-            base.InvokeTaskExecutedEvent(TaskResult.Failed);
+            base.DisplayInfo("Dokumentu tego typu nie można zrealizować", true);
+            base.InvokeTaskExecutedEvent((int)DocumentCompletionTasks.DisplaySelectingPositionsView);
         }
 
         public override void Init()

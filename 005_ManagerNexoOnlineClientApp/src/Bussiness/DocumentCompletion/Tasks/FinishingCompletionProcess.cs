@@ -16,7 +16,7 @@ namespace ManagerNexoOnline.ClientApp.Bussiness.DocumentCompletion.Tasks
 
         public FinishingCompletionProcess(IDocumentCompletionService documentCompletionService)
         {
-            base.TaskId = Enums.Tasks.FinishingCompletionProcess;
+            base.TaskId = (int)DocumentCompletionTasks.FinishingCompletionProcess;
             _documentCompletionService = documentCompletionService;
         }
 

@@ -4,7 +4,6 @@ using System;
 using System.Windows.Forms;
 using MVVMMVC;
 using System.Drawing;
-using MVVMMVC.Embedded.ViewModels;
 using ManagerNexoOnline.ClientApp.Bussiness.Common;
 using ManagerNexoOnline.ClientApp.Bussiness.DocumentCompletion.ViewModels.Main;
 using ManagerNexoOnline.ClientApp.Bussiness.DocumentCompletion.Views;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using ManagerNexoOnline.ClientApp.Bussiness.DocumentCompletion.ViewModels.SelectingPosition;
-using ManagerNexoOnline.ClientApp.BazaDanych.Models.DTO;
 using MVVMMVC;
 using MVVMMVC.Views;
 using CustomListViewPanel;

@@ -19,7 +19,7 @@ namespace ManagerNexoOnline.ClientApp.Bussiness.DocumentDetailPositions.Controll
             _documentDetailsPositionsService = documentDetailsPositionsService;
             base.Init();
             // The screen opens directly on the list of document positions.
-            base.ExecuteTask((int)TaskType.DisplayDocumentDetailsPositions);
+            base.ExecuteTask((int)DocumentDetailsPositionsTasks.DisplayDocumentDetailsView);
         }
 
         protected override MainViewModel GetMainViewModel(IMainPage mainPage)
@@ -41,7 +41,7 @@ namespace ManagerNexoOnline.ClientApp.Bussiness.DocumentDetailPositions.Controll
             // position.
             return new List<ITaskPart>()
             { 
-                new DisplayDocumentDetailsPositionsViewTask(_documentDetailsPositionsService),
+                new DisplayingDocumentDetailsViewTask(_documentDetailsPositionsService),
                 new EditPositionTask()
             };
         }

@@ -9,15 +9,15 @@ using ManagerNexoOnline.ClientApp.Data.Services.DocumentDetailsPositions;
 namespace ManagerNexoOnline.ClientApp.Bussiness.DocumentDetailPositions.Tasks
 {
     /// <summary>
-    /// Loads the document's positions once in Init; Execute only shows the view that was already
-    /// built.
+    /// Builds the positions view once in Init; Execute loads the document's positions again each
+    /// time, because editing a position comes back here.
     /// </summary>
     class DisplayingDocumentDetailsViewTask : BaseTaskPart
     {
         private IDocumentDetailsPositionsService _documentDetailsPositionsService;
 
         private readonly string _documentDetailsViewName = "ManagerNexoOnline.ClientApp.Bussiness" +
-                                                           ".DocumentDetailPositions.Views.DocumentDetailsView";
+                                                           ".DocumentDetailPositions.Views.DocumentsDetailsPositionsView";
 
 		public DisplayingDocumentDetailsViewTask(IDocumentDetailsPositionsService documentDetailsPositionsService)
 		{
@@ -28,16 +28,55 @@ namespace ManagerNexoOnline.ClientApp.Bussiness.DocumentDetailPositions.Tasks
 
         public override void Execute(object[] parameters)
         {
-           DisplayView(_documentDetailsViewName);         
+            var viewModel = (DocumentsDetailsPositionsViewModel)GetBindingContext(_documentDetailsViewName);
+            viewModel.Positions = GetPositions();
+
+            DisplayView(_documentDetailsViewName);
+            RefreshView(_documentDetailsViewName);
         }
 
         public override void Init()
         {
-            ICollection<Position> positions = GetPositions();
+            var viewModel = new DocumentsDetailsPositionsViewModel(_documentDetailsPositionsService.GetDisplayingProductsSettings());
+            viewModel.EditPositionRequestEvent += EditPositionRequestEvent;
+            viewModel.DeletePositionRequestEvent += DeletePositionRequestEvent;
 
             CreateView(System.Reflection.Assembly.GetExecutingAssembly(), 
 				   _documentDetailsViewName,
-                    new DocumentDetailsPositionsViewModel(positions));
+                    viewModel);
+        }
+
+        private void EditPositionRequestEvent(Position position)
+        {
+            if (position != null)
+            {
+                InvokeTaskExecutedEvent((int)DocumentDetailsPositionsTasks.EditPosition, position);
+            }
+            else
+            {
+                DisplayInfo("Nie wybrano pozycji", true);
+            }
+        }
+
+        private void DeletePositionRequestEvent(Position position)
+        {
+            if (position == null)
+            {
+                DisplayInfo("Nie wybrano pozycji", true);
+                return;
+            }
+
+            var info = new ServiceInfo();
+            _documentDetailsPositionsService.DeletePosition(position, ref info);
+
+            if (info.IsError)
+            {
+                DisplayInfo(info.Error, true);
+                return;
+            }
+
+            // The list is loaded again so the deleted position disappears.
+            Execute(null);
         }
 
         private ICollection<Position> GetPositions()
@@ -46,8 +85,7 @@ namespace ManagerNexoOnline.ClientApp.Bussiness.DocumentDetailPositions.Tasks
 
             ICollection<Position> positions = _documentDetailsPositionsService.GetPositions(ref info);
 
-            // The error is shown, but the returned positions, possibly null, still go into the
-            // view model.
+            // The error is shown, but the returned positions still go into the view model.
             if (info.IsError)
                 DisplayInfo(info.Error, true);
 

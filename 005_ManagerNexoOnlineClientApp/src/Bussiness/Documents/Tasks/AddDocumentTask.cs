@@ -39,7 +39,7 @@ namespace ManagerNexoOnline.ClientApp.Bussiness.Documents.Tasks
             
             // This runs whatever the dialog result was, so the main page is requested after both
             // cancel and save.
-            base.InvokeTaskExecutedEvent((int)TasksEvents.MAIN_PAGE, new object[]{true});
+            base.InvokeTaskExecutedEvent((int)DocumentsTasks.DisplayDocumentsList, new object[]{true});
         }
 
 

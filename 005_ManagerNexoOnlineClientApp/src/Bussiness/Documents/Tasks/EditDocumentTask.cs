@@ -16,7 +16,7 @@ namespace ManagerNexoOnline.ClientApp.Bussiness.Documents.Tasks
 
         public EditDocumentTask()
         {
-            TaskId = (int)Tasks.EditDocumentTask;
+            TaskId = (int)DocumentsTasks.EditDocument;
         }
         #endregion
         #region METHODS
@@ -33,7 +33,7 @@ namespace ManagerNexoOnline.ClientApp.Bussiness.Documents.Tasks
                 editingDocumentPage.ShowDialog();
             }
             // Back is raised only after the editor closes and is disposed.
-            InvokeTaskExecutedEvent((int)Events.Back, true);
+            InvokeTaskExecutedEvent((int)DocumentsTasks.DisplayDocumentsList, true);
         }
 
         public override void Init()

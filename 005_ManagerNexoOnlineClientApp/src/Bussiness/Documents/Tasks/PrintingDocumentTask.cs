@@ -13,7 +13,7 @@ namespace ManagerNexoOnline.ClientApp.Bussiness.Documents.Tasks
         IDocumentsService _documentsService;
         public PrintingDocumentTask(IDocumentsService documentsService)
         {
-            TaskId = (int)DocumnetsTask.Tasks.PrintDocument;
+            TaskId = (int)DocumentsTasks.PrintingDocument;
             _documentsService = documentsService;
         }
 

@@ -17,7 +17,7 @@ namespace ManagerNexoOnline.ClientApp.Bussiness.Documents.Tasks
 
         public ScannDocumentTask()
         {
-            TaskId = (int)Tasks.ScannDocumentTask;
+            TaskId = (int)DocumentsTasks.ScannDocument;
         }
         #endregion
 

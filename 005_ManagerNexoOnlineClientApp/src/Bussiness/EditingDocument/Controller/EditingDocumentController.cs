@@ -17,7 +17,7 @@ namespace ManagerNexoOnline.ClientApp.Bussiness.EditingDocument.Controller
         {
             _editingDocumentService = editingDocumentService;
             Init();
-            ExecuteTask((int)EditingDocumentTask.Tasks.InitViewTask, editingDocumentService.GetDocument());
+            ExecuteTask((int)EditingDocumentTasks.DisplayEditingDocumentView, editingDocumentService.GetDocument());
         }
 
         /// <summary>
@@ -34,7 +34,7 @@ namespace ManagerNexoOnline.ClientApp.Bussiness.EditingDocument.Controller
 
         private void EditingDocumentRequestEvent()
         {
-            base.ExecuteTask((int)EditingDocumentTask.Tasks.EditDocument, null);
+            base.ExecuteTask((int)EditingDocumentTasks.EditDocument, null);
         }
 
         void ReturnRequestEvent()

@@ -21,7 +21,7 @@ namespace ManagerNexoOnline.ClientApp.Bussiness.EditingDocument.Tasks
         public DisplayEditDocumentViewTask(IEditingDocumentService editingDocumentService)
         {
             // TaskId identifies this task to the task framework as DisplayEditingDocumentView.
-            base.TaskId = (int) Enums.EditingDocumentTaskName.DisplayEditingDocumentView;
+            base.TaskId = (int)EditingDocumentTasks.DisplayEditingDocumentView;
 
             _editingDocumentService = editingDocumentService;
         }
@@ -69,7 +69,7 @@ namespace ManagerNexoOnline.ClientApp.Bussiness.EditingDocument.Tasks
         // - - - - -
         private void SelectingContractorRequestEvent()
         {
-            InvokeTaskExecutedEvent((int)Enums.EditingDocumentTaskName.DisplayContractorsSearchingView);
+            InvokeTaskExecutedEvent((int)EditingDocumentTasks.SearchContractor);
         }
         // - - - - -
         private IEnumerable<DocumentType> GetDocumentsTypes()

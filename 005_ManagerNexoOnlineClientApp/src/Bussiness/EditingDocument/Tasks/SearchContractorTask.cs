@@ -31,7 +31,7 @@ namespace ManagerNexoOnline.ClientApp.Bussiness.EditingDocument.Tasks
 
         public SearchContractorTask()
         {
-            base.TaskId = (int)Tasks.SearchContractorTask;
+            base.TaskId = (int)EditingDocumentTasks.SearchContractor;
         }
 
         #endregion

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using ManagerNexoOnline.ClientApp.Bussiness.EditingDocument.ViewModels;
 using MVVMMVC;
-using MVVMMVC.Converters;
 using MVVMMVC.Views;
 
 namespace ManagerNexoOnline.ClientApp.Bussiness.EditingDocument.Views

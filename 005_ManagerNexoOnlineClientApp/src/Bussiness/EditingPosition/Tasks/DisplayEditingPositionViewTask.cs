@@ -17,7 +17,7 @@ namespace ManagerNexoOnline.ClientApp.Bussiness.EditingPosition.Tasks
 
         public DisplayEditingPositionViewTask(IEditingPositionService editingPositionService)
         {
-            base.TaskId = (int)TaskName.DisplayingView;
+            base.TaskId = (int)EditingPositionTasks.DisplayEditingPositionView;
             _editingPositionService = editingPositionService;
         }
 
@@ -50,7 +50,7 @@ namespace ManagerNexoOnline.ClientApp.Bussiness.EditingPosition.Tasks
         /// </summary>
         private void EditingPositiontQuantityRequest(Position position, string quantity)
         {
-            base.InvokeTaskExecutedEvent((int)TaskName.SavingQuantity, position, quantity);
+            base.InvokeTaskExecutedEvent((int)EditingPositionTasks.ValidateQuantity, position, quantity);
         }
     }
 }

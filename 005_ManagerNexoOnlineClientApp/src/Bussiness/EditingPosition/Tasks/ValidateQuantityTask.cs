@@ -15,7 +15,7 @@ namespace ManagerNexoOnline.ClientApp.Bussiness.EditingPosition.Tasks
 
          public ValidateQuantityTask()
         {
-            TaskId = (int)Tasks.ValidateQuantityTask;
+            TaskId = (int)EditingPositionTasks.ValidateQuantity;
         }
         #endregion
         #region METHODS
@@ -32,7 +32,7 @@ namespace ManagerNexoOnline.ClientApp.Bussiness.EditingPosition.Tasks
              {
                  var position = (Position)parameters[0];
                  var quantity = int.Parse(quantityAsString);
-                 base.InvokeTaskExecutedEvent((int)Events.Quantity_Validated, position, quantity);
+                 base.InvokeTaskExecutedEvent((int)EditingPositionTasks.EditPositionQuantity, position, quantity);
              }
              else
              {

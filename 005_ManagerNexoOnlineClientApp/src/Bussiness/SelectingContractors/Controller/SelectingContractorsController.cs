@@ -42,7 +42,7 @@ namespace ManagerNexoOnline.ClientApp.Bussiness.SelectingContractors.Controller
             _selectingContractorsService = selectingContractorsService;
 
             Init();
-            ExecuteTask((int)Tasks.Task.DisplaySelectingContractorsView, null);
+            ExecuteTask((int)SelectingContractorsTasks.DisplaySelectingContractorsView, null);
         }
 
         #endregion

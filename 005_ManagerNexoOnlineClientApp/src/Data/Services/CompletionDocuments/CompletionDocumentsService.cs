@@ -79,7 +79,7 @@ namespace ManagerNexoOnline.ClientApp.Data.Services.CompletionDocuments
         /// </summary>
         public void DeleteAllCompletionsDocuments(ref ServiceInfo info)
         {
-            List<Document> documentToDeleteList = _documentDatabaseRepository.GetAllCompletionDocuments(ref info);
+            ICollection<Document> documentToDeleteList = _documentDatabaseRepository.GetAllCompletionDocuments(ref info);
 
             foreach (Document document in documentToDeleteList)
             {

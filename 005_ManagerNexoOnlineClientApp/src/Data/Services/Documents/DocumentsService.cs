@@ -3,7 +3,6 @@ using System.Collections.Generic;
 
 using ManagerNexoOnline.ClientApp.BazaDanych.Models;
 
-using ManagerNexoOnline.ClientApp.Data.Services.Interfaces;
 
 using ManagerNexoOnline.ClientApp.Data.DatabaseRepositories;
 using ManagerNexoOnline.ClientApp.Data.ServerRepositories;

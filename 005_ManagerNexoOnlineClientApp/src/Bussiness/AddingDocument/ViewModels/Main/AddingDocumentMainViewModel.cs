@@ -1,5 +1,4 @@
 using MVVMMVC;
-using MVVMMVC.Model;
 using System.Windows.Forms;
 
 namespace ManagerNexoOnline.ClientApp.Bussiness.AddingDocument.ViewModels.Main

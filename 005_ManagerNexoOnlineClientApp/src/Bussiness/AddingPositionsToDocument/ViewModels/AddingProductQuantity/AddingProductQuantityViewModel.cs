@@ -1,6 +1,5 @@
 using MVVMMVC;
 using System.Data.SqlServerCe;
-using ManagerNexoOnline.ClientApp.BazaDanych.ConcreteRepositories;
 
 namespace ManagerNexoOnline.ClientApp.Bussiness.AddingPositionsToDocument.ViewModels.AddingProductQuantity
 {

@@ -1,5 +1,4 @@
 using MVVMMVC;
-using MVVMMVC.Model;
 
 namespace ManagerNexoOnline.ClientApp.Bussiness.CompletionDocuments.ViewModels.Main
 {

@@ -58,19 +58,19 @@ namespace ManagerNexoOnline.ClientApp.Bussiness.DocumentCompletion.ViewModels.Se
         private List<CompletedPositionItemToDisplay> GetMainParametersOrders()
         {
             var parameters = new List<CompletedPositionItemToDisplay>();
-            switch (Parametry.CompletionDisplayingProperties)
+            switch ((DisplayingProductsOnListSettings)Parametry.CompletionDisplayingProperties)
             {
-                case Parametry.CompletionDisplayingProperty.Symbol:
+                case DisplayingProductsOnListSettings.Symbol:
                     parameters.Add(CompletedPositionItemToDisplay.Symbol);
                     break;
-                case Parametry.CompletionDisplayingProperty.Name:
+                case DisplayingProductsOnListSettings.Name:
                     parameters.Add(CompletedPositionItemToDisplay.Name);
                     break;
-                case Parametry.CompletionDisplayingProperty.Symbol_Name:
+                case DisplayingProductsOnListSettings.Symbol_Name:
                     parameters.Add(CompletedPositionItemToDisplay.Symbol);
                     parameters.Add(CompletedPositionItemToDisplay.Name);
                     break;
-                case Parametry.CompletionDisplayingProperty.Name_Symbol:
+                case DisplayingProductsOnListSettings.Name_Symbol:
                     parameters.Add(CompletedPositionItemToDisplay.Name);
                     parameters.Add(CompletedPositionItemToDisplay.Symbol);
                     break;

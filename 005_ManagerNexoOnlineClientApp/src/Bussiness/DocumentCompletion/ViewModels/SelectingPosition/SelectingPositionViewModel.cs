@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using MVVMMVC;
 using ManagerNexoOnline.ClientApp.Bussiness.Common;
-using ManagerNexoOnline.ClientApp.Bussiness.DocumentCompletion.ViewModels.NavigatingPosition;
 using ManagerNexoOnline.ClientApp.Klasy;
 using ManagerNexoOnline.ClientApp.Device;
 using CustomListViewPanel;

@@ -1,7 +1,5 @@
 using System.Data.SqlServerCe;
 using MVVMMVC;
-using ManagerNexoOnline.ClientApp.Bussiness.Documents.Models;
-using ManagerNexoOnline.ClientApp.Bussiness.Documents.Models.Calculations;
 
 namespace ManagerNexoOnline.ClientApp.Bussiness.Documents.ViewModels.DocumentsList
 {

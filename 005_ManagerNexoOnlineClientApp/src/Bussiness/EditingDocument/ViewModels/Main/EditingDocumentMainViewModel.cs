@@ -1,7 +1,6 @@
 namespace ManagerNexoOnline.ClientApp.Bussiness.EditingDocument.ViewModels.Main
 {
     using MVVMMVC;
-    using ManagerNexoOnline.ClientApp.Bussiness.EditingDocument.Commands;
 
     internal class EditingDocumentMainViewModel : MainViewModel
     {
