@@ -30,7 +30,7 @@ namespace SubiektNexo.Repository.Contractors
 		/// </summary>
 		public IEnumerable<IContractor> Get()
 		{
-            // Loading happens outside the try, so errors from the query itself reach the caller.
+            // The query is deferred and runs in the try below, so its errors are swallowed there.
             IEnumerable<Podmiot> contractors = LoadContractors();
             var contractorsForNexo = new List<IContractor>();
 

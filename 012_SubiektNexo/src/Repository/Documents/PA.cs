@@ -53,9 +53,9 @@ namespace SubiektNexo.Repository.Documents
 
         public override void Print(IDocument document)
         {
-            // Looked up among sales documents; a missing id gives null, which then goes to the
+            // Looked up among receipts; a missing id gives null, which then goes to the
             // printer.
-            var originalDocument = _sferaContext.SalesDocuments.GetById(document.Id)
+            var originalDocument = _sferaContext.Receipts.GetById(document.Id)
                 .Cast<InsERT.Moria.ModelDanych.Dokument>()
                 .FirstOrDefault();
 

@@ -53,8 +53,7 @@ namespace SubiektNexo.Repository.Documents
 
         public override void Print(IDocument document)
         {
-            // Looked up in the same InternalRevenue set that RW uses; a missing id leaves null for
-            // the printer.
+            // Looked up among internal receipts; a missing id leaves null for the printer.
             var originalDocument = _sferaContext.InternalRevenue.GetById(document.Id)
                 .Cast<InsERT.Moria.ModelDanych.Dokument>()
                 .FirstOrDefault();

@@ -53,9 +53,8 @@ namespace SubiektNexo.Repository.Documents
 
         public override void Print(IDocument document)
         {
-            // Uses the InternalRevenue set, the same one PW uses; a missing id passes null to the
-            // printer.
-            var originalDocument = _sferaContext.InternalRevenue.GetById(document.Id)
+            // Looked up among internal expenditures; a missing id passes null to the printer.
+            var originalDocument = _sferaContext.InternalExpenditure.GetById(document.Id)
                 .Cast<InsERT.Moria.ModelDanych.Dokument>()
                 .FirstOrDefault();
 

@@ -54,8 +54,8 @@ namespace SubiektNexo.Repository.Documents
 
         public override void Print(IDocument document)
         {
-            // Shares the ClientOrders set with ZK but prints with a different template.
-            var originalDocument =  _sferaContext.ClientOrders.GetById(document.Id)
+            // Looked up among supplier orders and printed with the TWZkObcy template.
+            var originalDocument =  _sferaContext.ProvidersOrders.GetById(document.Id)
                 .Cast<InsERT.Moria.ModelDanych.Dokument>()
                 .FirstOrDefault();
 

@@ -54,7 +54,7 @@ namespace SubiektNexo.Repository.Documents
 
         public override void Print(IDocument document)
         {
-            // Uses the same ClientOrders set as ZD, printed with the TWZk template.
+            // Looked up among client orders and printed with the TWZk template.
             var originalDocument = _sferaContext.ClientOrders.GetById(document.Id)
                 .Cast<InsERT.Moria.ModelDanych.Dokument>()
                 .FirstOrDefault();

@@ -14,8 +14,8 @@ namespace SubiektNexo.Repository.DocumentsStatuses
         public DocumentStatusByDocumentType(int documentTypeId, IUser subiektOperator) 
             : base(subiektOperator)
         {
-            // The type is resolved once in the constructor, so an unknown id fails here and not on
-            // Get.
+            // The type is resolved once in the constructor; an unknown id gives null here and
+            // fails on Get.
             _documentType = new DocumentsTypes().GetById(documentTypeId);
         }
 

@@ -35,8 +35,7 @@ namespace SubiektNexo.Repository.VatRates
             }
             catch (Exception exception)
             {
-                // This message mentions price levels although this method reads VAT rates.
-                throw new Exception($"Błąd podczas pobierania poziomów cen:\n{ exception.Message }");
+                throw new Exception($"Błąd podczas pobierania stawek VAT:\n{ exception.Message }");
             }
 
             return vatRates;

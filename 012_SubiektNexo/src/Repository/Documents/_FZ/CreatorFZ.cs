@@ -94,8 +94,8 @@ namespace SubiektNexo.Repository.Documents._FZ
             }
             catch (Exception ex)
             {
-                // Errors are logged and not rethrown, so the caller must check whether Id was set
-                // to know if the save worked.
+                // LogError throws the error on with the document type in its message, so the
+                // caller sees a failed save.
                 LogError($"Błąd podczas zapisu fz:\n{ex.Message}");
             }
         }

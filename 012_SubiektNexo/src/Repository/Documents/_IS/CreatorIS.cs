@@ -24,7 +24,7 @@ namespace SubiektNexo.Repository.Documents._IS
             try
             {
                 // The document must be an IStocktakingPart; any other type throws here and is
-                // logged as a save error.
+                // thrown on as a save error.
                 var stocktakingPart = (IStocktakingPart)document;
 
                 using (ISpisInwentaryzacyjny isDocument = this.GetIs())
@@ -70,7 +70,7 @@ namespace SubiektNexo.Repository.Documents._IS
             }
             catch (Exception e)
             {
-                // Failures are only logged; Id and Signature stay unchanged.
+                // LogError throws failures on; Id and Signature stay unchanged.
                 this.LogError(string.Format("Błąd podczas zapisu is:\n{0}", e.Message));
             }
         }

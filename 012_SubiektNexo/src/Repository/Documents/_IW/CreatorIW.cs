@@ -41,7 +41,7 @@ namespace SubiektNexo.Repository.Documents._IW
                     iw.Dane.Uwagi = this.GetComments(document.Comments);
 
                     // On a false result the errors are joined into one message and thrown to be
-                    // logged below.
+                    // thrown on below.
                     if (!iw.Zapisz())
                     {
                         string bledy = string.Empty;
@@ -61,7 +61,7 @@ namespace SubiektNexo.Repository.Documents._IW
             }
             catch (Exception e)
             {
-                // Failures are only logged, so a missing Id tells the caller the save failed.
+                // LogError throws failures on, so the caller sees a failed save.
                 this.LogError(string.Format("Błąd podczas zapisu iw:\n{0}", e.Message));
             }
         }

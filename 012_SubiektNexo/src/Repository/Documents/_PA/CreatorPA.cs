@@ -84,7 +84,7 @@ namespace SubiektNexo.Repository.Documents._PA
             }
             catch (Exception e)
             {
-                // Failures are only logged; Id and Signature keep their old values.
+                // LogError throws every failure on; Id and Signature keep their old values.
                 this.LogError(string.Format("Błąd podczas zapisu pa:\n{0}", e.Message));
             }
         }

@@ -61,7 +61,7 @@ namespace SubiektNexo.Repository.Documents._PW
                     pw.Dane.NumerZewnetrzny = this.GetExternalNumber(document.ExternalNumber);
 
                     // A failed save returns false, so the errors are gathered into one message and
-                    // thrown to be logged.
+                    // thrown on.
                     if (!pw.Zapisz())
                     {
                         string bledy = string.Empty;
@@ -79,7 +79,7 @@ namespace SubiektNexo.Repository.Documents._PW
             }
             catch (Exception e)
             {
-                // Failures are only logged, leaving Id and Signature unset for the caller to
+                // LogError throws failures on, leaving Id and Signature unset for the caller to
                 // notice.
                 this.LogError(string.Format("Błąd podczas zapisu pw:\n{0}", e.Message));
             }

@@ -72,7 +72,7 @@ namespace SubiektNexo.Repository.Documents._PZ
                     pz.Dane.NumerZewnetrzny = this.GetExternalNumber(document.ExternalNumber);
 
                     // Zapisz returns false instead of throwing, so the collected errors are joined
-                    // one per line and rethrown to reach the log below.
+                    // one per line and thrown to the catch below.
                     if (!pz.Zapisz())
                     {
                         string bledy = string.Empty;
@@ -90,8 +90,8 @@ namespace SubiektNexo.Repository.Documents._PZ
             }
             catch (Exception e)
             {
-                // Every failure ends here and is only logged, so Id and Signature stay unchanged
-                // and callers must check them to detect a failed save.
+                // Every failure ends here and LogError throws it on; Id and Signature stay
+                // unchanged.
                 this.LogError(string.Format("Błąd podczas zapisu pz:\n{0}", e.Message));
             }
         }

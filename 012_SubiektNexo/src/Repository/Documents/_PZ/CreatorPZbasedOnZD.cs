@@ -29,7 +29,7 @@ namespace SubiektNexo.Repository.Documents._PZ
                 using (PZ pz = this.GetPZ())
                 {
                     // If no order has that id, GetZD returns null and the fill below throws, which
-                    // is logged as a save error.
+                    // is thrown on as a save error.
                     var zd = this.GetZD(this._zdDocumentId);
 
                     // The header and lines are first filled from the whole order, then each order
@@ -95,7 +95,7 @@ namespace SubiektNexo.Repository.Documents._PZ
             }
             catch (Exception e)
             {
-                // Errors are only logged; Id and Signature are left as they were on failure.
+                // LogError throws errors on; Id and Signature are left as they were on failure.
                 this.LogError(string.Format("Błąd podczas zapisu pz:\n{0}", e.Message));
             }
         }

@@ -55,7 +55,7 @@ namespace SubiektNexo.Repository.Documents._RW
                     rw.Dane.Uwagi = GetComments(document.Comments);
                     rw.Dane.NumerZewnetrzny = GetExternalNumber(document.ExternalNumber);
                     // A failed save is raised with every error from Bledy, one per line, and then
-                    // only logged, so Id and Signature stay unset.
+                    // thrown on by LogError, so Id and Signature stay unset.
                     if (!rw.Zapisz()) {
                         string errors = string.Empty;
                         foreach (InsERT.Mox.Validation.ITypedDataErrorInfo error in rw.Bledy) {

@@ -21,8 +21,8 @@ namespace SubiektNexo.Repository.Documents._WM
         public override void Create(IDocument document)
         {
             try {
-                // The cast throws if the document is not an IWarehouseTransfer; the error is only
-                // logged and nothing is saved.
+                // The cast throws if the document is not an IWarehouseTransfer; the error is thrown
+                // on by LogError and nothing is saved.
                 IWarehouseTransfer document_wm = (IWarehouseTransfer)document;
                 using (InsERT.Moria.Dokumenty.Logistyka.IWydanieMiedzymagazynowe wm = GetWm()) {
                     wm.Dane.Magazyn = GetWarehouse(document_wm.WarehouseId);
@@ -59,7 +59,7 @@ namespace SubiektNexo.Repository.Documents._WM
                     wm.Dane.Uwagi = GetComments(document_wm.Comments);
                     wm.Dane.NumerZewnetrzny = GetExternalNumber(document.ExternalNumber);
                     // Every validation error from Bledy goes into one exception message, one per
-                    // line, and is logged below.
+                    // line, and is thrown on below.
                     if (!wm.Zapisz()) {
                         string errors = string.Empty;
                         foreach (InsERT.Mox.Validation.ITypedDataErrorInfo error in wm.Bledy) {

@@ -50,7 +50,7 @@ namespace SubiektNexo.Repository.Documents._WZ
                     wz.Dane.Uwagi = GetComments(document.Comments);
                     wz.Dane.NumerZewnetrzny = GetExternalNumber(document.ExternalNumber);
                     // On a failed save the errors from Bledy, one per line, become the exception
-                    // message, which the catch below logs.
+                    // message, which the catch below throws on.
                     if (!wz.Zapisz()) {
                         string errors = string.Empty;
                         foreach (InsERT.Mox.Validation.ITypedDataErrorInfo error in wz.Bledy) {

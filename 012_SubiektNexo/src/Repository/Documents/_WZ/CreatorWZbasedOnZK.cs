@@ -64,7 +64,7 @@ namespace SubiektNexo.Repository.Documents._WZ
                     wz.Dane.NumerZewnetrzny = GetExternalNumber(document.ExternalNumber);
 
                     // A failed save is turned into an exception listing every error from Bledy,
-                    // which is then only logged.
+                    // which LogError then throws on.
                     if (!wz.Zapisz()) {
                         string errors = string.Empty;
                         foreach (InsERT.Mox.Validation.ITypedDataErrorInfo error in wz.Bledy) {

@@ -18,8 +18,8 @@ namespace SubiektNexo.Repository.Documents._ZD
         /// <param name="_document">The document.</param>
         public override void Create(IDocument _document)
         {
-            // Any failure, including a failed save, is only logged here, so callers cannot tell
-            // success from failure except that Id and Signature stay unset.
+            // Any failure, including a failed save, is thrown on by LogError, and Id and
+            // Signature stay unset.
             try {
                 using (InsERT.Moria.Dokumenty.Logistyka.IZamowienieDoDostawcy order = GetZd()) {
                     order.Dane.Magazyn = GetWarehouse(_document.WarehouseId);

@@ -62,7 +62,7 @@ namespace SubiektNexo.Repository.Documents._ZD
                 }
             }
             catch (Exception exc) {
-                // Errors are only logged, so on failure the document keeps the Id it came with and
+                // LogError throws errors on, so on failure the document keeps the Id it came with and
                 // its Signature is not updated.
                 LogError(string.Format("Błąd podczas zapisu zd:\n{0}", exc.Message));
             }

@@ -29,7 +29,7 @@ namespace SubiektNexo.Repository.Documents._ZK
                     foreach (var position in _document.Positions)
                     {
                         // The cast assumes ProductId is set; a null value throws, and the catch
-                        // below only logs it.
+                        // below throws it on.
                         var asortyment = GetAssortment((int)position.ProductId);
                         var unit = SelectUnit(position.MeasurmentUnitId, asortyment);
                         var newPosition = zk.Pozycje.Dodaj(asortyment, position.Quantity, unit);
@@ -64,7 +64,7 @@ namespace SubiektNexo.Repository.Documents._ZK
                     zk.Dane.NumerZewnetrzny = GetExternalNumber(_document.ExternalNumber);
 
                     // When Zapisz fails, its errors are joined one per line and thrown, then
-                    // caught and logged below.
+                    // caught below and thrown on.
                     if (zk.Zapisz() == false)
                     {
                         string b = string.Empty;
@@ -84,8 +84,8 @@ namespace SubiektNexo.Repository.Documents._ZK
             }
             catch (Exception ex)
             {
-                // Errors are logged and never rethrown, so the caller cannot tell success from
-                // failure except by an unchanged Id.
+                // LogError throws the error on with the document type in its message, so the
+                // caller sees a failed save.
                 LogError(string.Format("Błąd podczas zapisu zk:\n{0}", ex.Message));
             }
         }

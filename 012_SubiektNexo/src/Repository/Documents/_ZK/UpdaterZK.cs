@@ -75,7 +75,7 @@ namespace SubiektNexo.Repository.Documents._ZK
             }
             catch (Exception ex)
             {
-                // Failures are only logged, so the caller is not told when an update fails.
+                // LogError throws every failure on, so the caller is told when an update fails.
                 LogError(string.Format("Błąd podczas aktualizacji zk:\n{0}", ex.Message));
             }
         }
