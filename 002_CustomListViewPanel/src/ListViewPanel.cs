@@ -99,6 +99,24 @@ namespace CustomListViewPanel
             buttonPrevious.DataBindings.Add("Enabled", _viewModel, "PanelButtonsVisibility", true, DataSourceUpdateMode.OnPropertyChanged);
             panelButtons.DataBindings.Add("Enabled", _viewModel, "PanelButtonsVisibility", true, DataSourceUpdateMode.OnPropertyChanged);
             labelPageInfo.DataBindings.Add("Text", _viewModel, "PageInfo", true, DataSourceUpdateMode.OnPropertyChanged);
+            _viewModel.PropertyChanged += ViewModel_PropertyChanged;
+        }
+
+        /// <summary>
+        /// Mono's Binding does not re-read its source on PropertyChanged, so the controls bound to
+        /// the changed property read it here. panelButtons goes before its buttons: a button
+        /// enabled inside a disabled panel would stay disabled and write that back.
+        /// </summary>
+        private void ViewModel_PropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e)
+        {
+            foreach (Control control in new Control[] { panelButtons, buttonNext, buttonPrevious, labelPageInfo })
+            {
+                foreach (Binding binding in control.DataBindings)
+                {
+                    if (binding.IsBinding && binding.BindingMemberInfo.BindingMember == e.PropertyName)
+                        binding.ReadValue();
+                }
+            }
         }
 
         public void FocusListViewPanel()

@@ -84,6 +84,8 @@ namespace CustomListViewPanel
             specificComponent.Location= new Point(countItems*specificComponent.Width + _indentationSize,0);
             specificComponent.BringToFront();
             this.Controls.Add(specificComponent);
+            if (this.Height < specificComponent.Height)
+                this.Height = specificComponent.Height;
         }
     
 

@@ -104,6 +104,7 @@ namespace CustomListViewPanel
             labelKey.Text = item.Text;
             labelKey.Font = new Font("Tahoma", item.FontSize, item.FontStyle);
             labelKey.ForeColor = item.ForeColor;
+            FitHeightToFont(labelKey);
         }
 
         public void SetValue(PositionComponentItem item)
@@ -112,6 +113,20 @@ namespace CustomListViewPanel
             labelValue.TextAlign = item.Aligment;
             labelValue.Font = new Font("Tahoma", item.FontSize, item.FontStyle);
             labelValue.ForeColor = item.ForeColor;
+            FitHeightToFont(labelValue);
+        }
+
+        /// <summary>
+        /// Mono draws no text in a label that is not taller than its font, so the label and the
+        /// row grow to the font's height.
+        /// </summary>
+        private void FitHeightToFont(Label label)
+        {
+            int height = label.Font.Height + 2;
+            if (label.Height < height)
+                label.Height = height;
+            if (this.Height < height)
+                this.Height = height;
         }
 
         public void SetBackColor(Color color)

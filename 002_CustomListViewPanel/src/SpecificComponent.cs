@@ -20,10 +20,14 @@ namespace CustomListViewPanel
             // alignment acts across the whole cell.
             InitializeComponent();         
             this.Width = componentSize;
-            // The key label sits at y = 0 and the value label at y = 11, as placed by the
-            // designer, which gives the two-line cell.
+            // The key label sits at y = 0 and the value label right under it, which gives the
+            // two-line cell. Each label is taller than its font, else Mono draws no text.
             SetKey(item.Key, componentSize);           
             SetValue(item.Value, componentSize);           
+            labelKey.Height = labelKey.Font.Height + 2;
+            labelValue.Location = new Point(0, labelKey.Bottom);
+            labelValue.Height = labelValue.Font.Height + 2;
+            this.Height = labelValue.Bottom;
         }
         /// <summary>
         /// Ustawienie kluczu.

@@ -13,7 +13,12 @@ namespace MVVMMVC
             Assembly executingAssembly = Assembly.GetExecutingAssembly();
             // The lookup uses the given assembly, not the executing one. The result is null if no
             // constructor matches or the type does not implement IView.
-            return executingAssembly.CreateInstance(assembly, viewName, viewModel) as IView;
+            IView view = executingAssembly.CreateInstance(assembly, viewName, viewModel) as IView;
+            if (view is System.Windows.Forms.Control)
+            {
+                BindingRefresher.Attach((System.Windows.Forms.Control)view, viewModel);
+            }
+            return view;
         }
     }
 }

@@ -17,6 +17,7 @@ namespace MVVMMVC.Views
             // Runs while the MainViewModel constructor is still executing, so members of the
             // derived view model may not yet be initialised.
             InitControls();
+            BindingRefresher.Attach(this, viewModel);
         }
         
         public virtual void InitControls()

@@ -1,0 +1,69 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Windows.Forms;
+
+namespace MVVMMVC
+{
+    /// <summary>
+    /// Mono's Binding does not re-read its source when the source raises PropertyChanged. This
+    /// does it for a view or main page: on each change of its view model, the bindings of the
+    /// control and its children that show that property read the value again.
+    /// </summary>
+    internal static class BindingRefresher
+    {
+        // Bindings being read now: a change that their own reading causes does not read them again.
+        [ThreadStatic]
+        private static List<Binding> _reading;
+
+        public static void Attach(Control control, INotifyPropertyChanged viewModel)
+        {
+            PropertyChangedEventHandler handler = null;
+            handler = delegate(object sender, PropertyChangedEventArgs e)
+            {
+                if (control.IsDisposed)
+                {
+                    viewModel.PropertyChanged -= handler;
+                }
+                else if (control.InvokeRequired)
+                {
+                    control.BeginInvoke(handler, sender, e);
+                }
+                else
+                {
+                    Refresh(control, sender, e.PropertyName);
+                }
+            };
+            viewModel.PropertyChanged += handler;
+        }
+
+        private static void Refresh(Control control, object source, string propertyName)
+        {
+            if (_reading == null)
+                _reading = new List<Binding>();
+
+            foreach (Binding binding in control.DataBindings)
+            {
+                if (binding.DataSource != source || !binding.IsBinding || _reading.Contains(binding))
+                    continue;
+                if (!string.IsNullOrEmpty(propertyName) && binding.BindingMemberInfo.BindingMember.Split('.')[0] != propertyName)
+                    continue;
+
+                _reading.Add(binding);
+                try
+                {
+                    binding.ReadValue();
+                }
+                finally
+                {
+                    _reading.Remove(binding);
+                }
+            }
+
+            foreach (Control child in control.Controls)
+            {
+                Refresh(child, source, propertyName);
+            }
+        }
+    }
+}
