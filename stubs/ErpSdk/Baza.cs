@@ -8,6 +8,7 @@ using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Runtime.CompilerServices;
+using InsERT.Moria.API;
 using M = global::InsERT.Moria.ModelDanych;
 
 [assembly: InternalsVisibleTo("Server.Tests")]
@@ -119,8 +120,11 @@ namespace InsERT.Moria.Sfera
         {
             if (string.IsNullOrEmpty(nazwa) || nazwa.IndexOfAny(Path.GetInvalidFileNameChars()) >= 0)
                 return null;
-            foreach (string katalog in new[] { Path.GetDirectoryName(typeof(Baza).Assembly.Location), AppDomain.CurrentDomain.BaseDirectory })
+            string biblioteka = typeof(Baza).Assembly.Location;
+            foreach (string katalog in new[] { biblioteka == "" ? null : Path.GetDirectoryName(biblioteka), AppDomain.CurrentDomain.BaseDirectory })
             {
+                if (katalog == null)
+                    continue;
                 string plik = Path.Combine(katalog, nazwa + ".txt");
                 if (File.Exists(plik))
                     return plik;

@@ -13,11 +13,16 @@ using InsERT.Moria.ModelOrganizacyjny;
 using InsERT.Moria.Waluty;
 using InsERT.Moria.Wydruki;
 using InsERT.Moria.Wydruki.Enums;
+using InsERT.Moria.API;
+using InsERT.Moria.DaneDomyslne;
+using InsERT.Moria.Sfera;
+using InsERT.Mox.DefinicjeObiektow;
 using InsERT.Mox.ObiektyBiznesowe;
+using InsERT.Mox.ObiektyBiznesowe.Ograniczenia;
 using InsERT.Mox.Validation;
 using M = global::InsERT.Moria.ModelDanych;
 
-namespace InsERT.Moria.Sfera
+namespace InsERT.Moria.API
 {
     /// <summary>Read view of one collection of the store; each call takes a snapshot.</summary>
     class DaneObiektow<T> : IDaneObiektow<T> where T : class
@@ -40,7 +45,7 @@ namespace InsERT.Moria.Sfera
 
     /// <summary>Every service the handle gives out, over one store.</summary>
     class Uslugi : IUzytkownicy, IStawkiVat, IAsortymenty, IGrupyAsortymentu, IJednostkiMiar, IJednostkiMiarDaneDomyslne,
-        IPoziomyCen, IWaluty, IPodmioty, IMagazyny, IKonfiguracje, IKonfiguracjeDaneDomyslne, IStatusyDokumentow, IStatusyDokumentowDaneDomyslne,
+        IPoziomyCen, IWaluty, IPodmioty, IMagazyny, IKonfiguracje, InsERT.Moria.Konfiguracja.IKonfiguracjeDaneDomyslne, IStatusyDokumentow, IStatusyDokumentowDaneDomyslne,
         IDokumentySprzedazy, IDokumentyZakupu, IZamowieniaOdKlientow, IZamowieniaDoDostawcow, IPrzychodyWewnetrzne,
         IPrzyjeciaZewnetrzne, IRozchodyWewnetrzne, IWydaniaZewnetrzne, IWydaniaMiedzymagazynowe,
         IInwentaryzacje, ISpisyInwentaryzacyjne, IWydruki
@@ -71,19 +76,19 @@ namespace InsERT.Moria.Sfera
         IDaneObiektow<M.StatusDokumentu> IStatusyDokumentow.Dane => Dane(b => b.StatusyDokumentow);
         IStatusyDokumentowDaneDomyslne IStatusyDokumentow.DaneDomyslne => this;
 
-        IKonfiguracjeDaneDomyslne IKonfiguracje.DaneDomyslne => this;
-        M.Konfiguracja IKonfiguracjeDaneDomyslne.ZamowienieOdKlienta => Konfiguracja("ZamowienieOdKlienta");
-        M.Konfiguracja IKonfiguracjeDaneDomyslne.FakturaVAT => Konfiguracja("FakturaVAT");
-        M.Konfiguracja IKonfiguracjeDaneDomyslne.PrzychodWewnetrzny => Konfiguracja("PrzychodWewnetrzny");
-        M.Konfiguracja IKonfiguracjeDaneDomyslne.FakturaZakupuVAT => Konfiguracja("FakturaZakupuVAT");
-        M.Konfiguracja IKonfiguracjeDaneDomyslne.SpisInwentaryzacyjny => Konfiguracja("SpisInwentaryzacyjny");
-        M.Konfiguracja IKonfiguracjeDaneDomyslne.Inwentaryzacja => Konfiguracja("Inwentaryzacja");
-        M.Konfiguracja IKonfiguracjeDaneDomyslne.WydanieZewnetrzne => Konfiguracja("WydanieZewnetrzne");
-        M.Konfiguracja IKonfiguracjeDaneDomyslne.WydanieMiedzymagazynowe => Konfiguracja("WydanieMiedzymagazynowe");
-        M.Konfiguracja IKonfiguracjeDaneDomyslne.PrzyjecieZewnetrzne => Konfiguracja("PrzyjecieZewnetrzne");
-        M.Konfiguracja IKonfiguracjeDaneDomyslne.Paragon => Konfiguracja("Paragon");
-        M.Konfiguracja IKonfiguracjeDaneDomyslne.RozchodWewnetrzny => Konfiguracja("RozchodWewnetrzny");
-        M.Konfiguracja IKonfiguracjeDaneDomyslne.ZamowienieDoDostawcy => Konfiguracja("ZamowienieDoDostawcy");
+        InsERT.Moria.Konfiguracja.IKonfiguracjeDaneDomyslne IKonfiguracje.DaneDomyslne => this;
+        M.Konfiguracja InsERT.Moria.Konfiguracja.IKonfiguracjeDaneDomyslne.ZamowienieOdKlienta => Konfiguracja("ZamowienieOdKlienta");
+        M.Konfiguracja InsERT.Moria.Konfiguracja.IKonfiguracjeDaneDomyslne.FakturaVAT => Konfiguracja("FakturaVAT");
+        M.Konfiguracja InsERT.Moria.Konfiguracja.IKonfiguracjeDaneDomyslne.PrzychodWewnetrzny => Konfiguracja("PrzychodWewnetrzny");
+        M.Konfiguracja InsERT.Moria.Konfiguracja.IKonfiguracjeDaneDomyslne.FakturaZakupuVAT => Konfiguracja("FakturaZakupuVAT");
+        M.Konfiguracja InsERT.Moria.Konfiguracja.IKonfiguracjeDaneDomyslne.SpisInwentaryzacyjny => Konfiguracja("SpisInwentaryzacyjny");
+        M.Konfiguracja InsERT.Moria.Konfiguracja.IKonfiguracjeDaneDomyslne.Inwentaryzacja => Konfiguracja("Inwentaryzacja");
+        M.Konfiguracja InsERT.Moria.Konfiguracja.IKonfiguracjeDaneDomyslne.WydanieZewnetrzne => Konfiguracja("WydanieZewnetrzne");
+        M.Konfiguracja InsERT.Moria.Konfiguracja.IKonfiguracjeDaneDomyslne.WydanieMiedzymagazynowe => Konfiguracja("WydanieMiedzymagazynowe");
+        M.Konfiguracja InsERT.Moria.Konfiguracja.IKonfiguracjeDaneDomyslne.PrzyjecieZewnetrzne => Konfiguracja("PrzyjecieZewnetrzne");
+        M.Konfiguracja InsERT.Moria.Konfiguracja.IKonfiguracjeDaneDomyslne.Paragon => Konfiguracja("Paragon");
+        M.Konfiguracja InsERT.Moria.Konfiguracja.IKonfiguracjeDaneDomyslne.RozchodWewnetrzny => Konfiguracja("RozchodWewnetrzny");
+        M.Konfiguracja InsERT.Moria.Konfiguracja.IKonfiguracjeDaneDomyslne.ZamowienieDoDostawcy => Konfiguracja("ZamowienieDoDostawcy");
 
         IDaneObiektow<M.DokumentDS> IDokumentySprzedazy.Dane => Dokumenty<M.DokumentDS>();
         IDokumentSprzedazy IDokumentySprzedazy.Utworz(M.Konfiguracja k) => new EdytorDS(_baza, k, null);
@@ -124,7 +129,11 @@ namespace InsERT.Moria.Sfera
             }
         }
     }
+}
 
+namespace InsERT.Mox.ObiektyBiznesowe.Ograniczenia
+{
+    /// <summary>A validation error of an object being saved.</summary>
     class Blad : ITypedDataErrorInfo
     {
         private readonly string _tresc;
@@ -136,7 +145,10 @@ namespace InsERT.Moria.Sfera
 
         public override string ToString() => _tresc;
     }
+}
 
+namespace InsERT.Mox.DefinicjeObiektow
+{
     /// <summary>An object being edited: Zapisz validates it and, when it is valid, stores it.</summary>
     abstract class ObiektBiznesowy<T> : IObiektBiznesowy<T>
     {
@@ -176,7 +188,10 @@ namespace InsERT.Moria.Sfera
         {
         }
     }
+}
 
+namespace InsERT.Moria.Sfera
+{
     /// <summary>A trade or warehouse document being edited (a new one, or a stored one found again).</summary>
     abstract class EdytorDokumentu<T> : ObiektBiznesowy<T>, IDokumentLogistyczny<T>, IPozycjeDokumentu, IPlatnosciDokumentu
         where T : M.Dokument, new()

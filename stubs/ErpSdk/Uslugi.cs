@@ -5,11 +5,38 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 
-namespace InsERT.Moria.API { internal static class Kotwica { } }
-namespace InsERT.Moria.DaneDomyslne { internal static class Kotwica { } }
-namespace InsERT.Moria.Konfiguracja { internal static class Kotwica { } }
-namespace InsERT.Mox.DefinicjeObiektow { internal static class Kotwica { } }
-namespace InsERT.Mox.ObiektyBiznesowe.Ograniczenia { internal static class Kotwica { } }
+namespace InsERT.Moria.DaneDomyslne
+{
+    using M = global::InsERT.Moria.ModelDanych;
+
+    public interface IJednostkiMiarDaneDomyslne
+    {
+        M.JednostkaMiary Sztuka { get; }
+    }
+
+    public interface IStatusyDokumentowDaneDomyslne { }
+}
+
+namespace InsERT.Moria.Konfiguracja
+{
+    using M = global::InsERT.Moria.ModelDanych;
+
+    public interface IKonfiguracjeDaneDomyslne
+    {
+        M.Konfiguracja ZamowienieOdKlienta { get; }
+        M.Konfiguracja FakturaVAT { get; }
+        M.Konfiguracja PrzychodWewnetrzny { get; }
+        M.Konfiguracja FakturaZakupuVAT { get; }
+        M.Konfiguracja SpisInwentaryzacyjny { get; }
+        M.Konfiguracja Inwentaryzacja { get; }
+        M.Konfiguracja WydanieZewnetrzne { get; }
+        M.Konfiguracja WydanieMiedzymagazynowe { get; }
+        M.Konfiguracja PrzyjecieZewnetrzne { get; }
+        M.Konfiguracja Paragon { get; }
+        M.Konfiguracja RozchodWewnetrzny { get; }
+        M.Konfiguracja ZamowienieDoDostawcy { get; }
+    }
+}
 
 namespace InsERT.Mox.Product
 {
@@ -82,15 +109,10 @@ namespace InsERT.Moria.Asortymenty
         IDaneObiektow<M.GrupaAsortymentu> Dane { get; }
     }
 
-    public interface IJednostkiMiarDaneDomyslne
-    {
-        M.JednostkaMiary Sztuka { get; }
-    }
-
     public interface IJednostkiMiar
     {
         IDaneObiektow<M.JednostkaMiary> Dane { get; }
-        IJednostkiMiarDaneDomyslne DaneDomyslne { get; }
+        InsERT.Moria.DaneDomyslne.IJednostkiMiarDaneDomyslne DaneDomyslne { get; }
     }
 }
 
@@ -143,33 +165,15 @@ namespace InsERT.Moria.Dokumenty.Logistyka
     using InsERT.Mox.ObiektyBiznesowe;
     using M = global::InsERT.Moria.ModelDanych;
 
-    public interface IKonfiguracjeDaneDomyslne
-    {
-        M.Konfiguracja ZamowienieOdKlienta { get; }
-        M.Konfiguracja FakturaVAT { get; }
-        M.Konfiguracja PrzychodWewnetrzny { get; }
-        M.Konfiguracja FakturaZakupuVAT { get; }
-        M.Konfiguracja SpisInwentaryzacyjny { get; }
-        M.Konfiguracja Inwentaryzacja { get; }
-        M.Konfiguracja WydanieZewnetrzne { get; }
-        M.Konfiguracja WydanieMiedzymagazynowe { get; }
-        M.Konfiguracja PrzyjecieZewnetrzne { get; }
-        M.Konfiguracja Paragon { get; }
-        M.Konfiguracja RozchodWewnetrzny { get; }
-        M.Konfiguracja ZamowienieDoDostawcy { get; }
-    }
-
     public interface IKonfiguracje
     {
-        IKonfiguracjeDaneDomyslne DaneDomyslne { get; }
+        InsERT.Moria.Konfiguracja.IKonfiguracjeDaneDomyslne DaneDomyslne { get; }
     }
-
-    public interface IStatusyDokumentowDaneDomyslne { }
 
     public interface IStatusyDokumentow
     {
         IDaneObiektow<M.StatusDokumentu> Dane { get; }
-        IStatusyDokumentowDaneDomyslne DaneDomyslne { get; }
+        InsERT.Moria.DaneDomyslne.IStatusyDokumentowDaneDomyslne DaneDomyslne { get; }
     }
 
     public interface IPozycjeDokumentu
