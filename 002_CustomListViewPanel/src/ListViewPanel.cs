@@ -236,7 +236,7 @@ namespace CustomListViewPanel
                 if(!isScrollBar)
                 {
                     isScrollBar = true;
-                    _positionWidth = panel1.ClientSize.Width;
+                    _positionWidth = panel1.Width - SystemInformation.VerticalScrollBarWidth;
                     foreach (var item in panel1.Controls)
                     {
                         ((PositionView)item).SetWidth(_positionWidth);
@@ -258,13 +258,13 @@ namespace CustomListViewPanel
         }
 
         /// <summary>
-        /// With no border set on panel1, client width differs from outer width only when a vertical
-        /// scrollbar takes space.
+        /// Asks the vertical scrollbar itself: Mono keeps panel1's client width when the scrollbar
+        /// shows.
         /// </summary>
         private bool CheckIfScrollbarIsVisible()
         {
             bool scrollbarVisible = false;
-            if (panel1.ClientSize.Width != panel1.Width)
+            if (panel1.VerticalScroll.Visible)
             {
                 scrollbarVisible = true;
             }

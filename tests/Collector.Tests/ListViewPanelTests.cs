@@ -81,6 +81,7 @@ namespace Collector.Tests
                 var pageInfo = Field<Label>(panel, "labelPageInfo");
 
                 Assert.Equal(30, rows.Count);
+                Assert.False(Field<Panel>(panel, "panel1").HorizontalScroll.Visible);
                 Assert.Equal("1/2", pageInfo.Text);
                 Assert.True(Field<Control>(panel, "buttonNext").Enabled);
                 Assert.True(Field<Panel>(panel, "panelButtons").Height > 1);

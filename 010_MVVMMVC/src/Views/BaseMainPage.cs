@@ -68,10 +68,9 @@ namespace MVVMMVC.Views
 
         public void HideCursor()
         {
+            // Only the wait cursor goes: Cursor.Hide would hide the mouse pointer of a desktop
+            // until a later Show, and the message box that follows needs it.
             Cursor.Current = Cursors.Default;
-            // Cursor.Hide and Cursor.Show are reference counted, so every Hide must be balanced by
-            // a Show for the cursor to reappear.
-            Cursor.Hide();
         }
     }
 }
