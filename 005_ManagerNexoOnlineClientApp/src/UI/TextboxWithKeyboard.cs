@@ -103,13 +103,13 @@ namespace ManagerNexoOnline.ClientApp.UI
             {
                 return this._text;
             }
-            // Setting Text expects a binding on the Text property to exist. The value is pushed to
-            // the data source at once rather than on validation.
+            // The value is pushed to the data source at once rather than on validation; while the
+            // Text binding is being added it isn't in DataBindings yet.
             set
             {
                 this._text = value;
                 textBoxMain.Text = value;
-                this.DataBindings["Text"].WriteValue();
+                if (this.DataBindings["Text"] != null) this.DataBindings["Text"].WriteValue();
             }
         }
 

@@ -134,7 +134,7 @@ namespace ManagerNexoOnline.ClientApp.Bussiness.Documents
             // buttonDocumentsList
             // 
             this.buttonDocumentsList.BackColor = System.Drawing.Color.FromArgb(154, 154, 154);
-            this.buttonDocumentsList.Font = new System.Drawing.Font("Arial", 10F, System.Drawing.FontStyle.Bold);
+            this.buttonDocumentsList.Font = new System.Drawing.Font("Arial", 11F, System.Drawing.FontStyle.Bold);
             this.buttonDocumentsList.Location = new System.Drawing.Point(0, 0);
             this.buttonDocumentsList.Name = "buttonDocumentsList";
             this.buttonDocumentsList.NormalBorderColour = System.Drawing.Color.FromArgb(154, 154, 154);
@@ -151,7 +151,7 @@ namespace ManagerNexoOnline.ClientApp.Bussiness.Documents
             // buttonDocumentDetails
             // 
             this.buttonDocumentDetails.BackColor = System.Drawing.Color.FromArgb(154, 154, 154);
-            this.buttonDocumentDetails.Font = new System.Drawing.Font("Arial", 10F, System.Drawing.FontStyle.Bold);
+            this.buttonDocumentDetails.Font = new System.Drawing.Font("Arial", 11F, System.Drawing.FontStyle.Bold);
             this.buttonDocumentDetails.Location = new System.Drawing.Point(80, 0);
             this.buttonDocumentDetails.Name = "buttonDocumentDetails";
             this.buttonDocumentDetails.NormalBorderColour = System.Drawing.Color.FromArgb(154, 154, 154);
@@ -168,7 +168,7 @@ namespace ManagerNexoOnline.ClientApp.Bussiness.Documents
             // buttonAddDocument
             // 
             this.buttonAddDocument.BackColor = System.Drawing.Color.FromArgb(154, 154, 154);
-            this.buttonAddDocument.Font = new System.Drawing.Font("Arial", 10F, System.Drawing.FontStyle.Bold);
+            this.buttonAddDocument.Font = new System.Drawing.Font("Arial", 11F, System.Drawing.FontStyle.Bold);
             this.buttonAddDocument.Location = new System.Drawing.Point(161, 0);
             this.buttonAddDocument.Name = "buttonAddDocument";
             this.buttonAddDocument.NormalBorderColour = System.Drawing.Color.FromArgb(154, 154, 154);

@@ -139,7 +139,7 @@ namespace ManagerNexoOnline.ClientApp.Bussiness.AddingDocument.Views
             // buttonPreviousPage
             // 
             this.buttonPreviousPage.BackColor = System.Drawing.Color.FromArgb(154, 154, 154);
-            this.buttonPreviousPage.Font = new System.Drawing.Font("Arial", 10F, System.Drawing.FontStyle.Bold);
+            this.buttonPreviousPage.Font = new System.Drawing.Font("Arial", 11F, System.Drawing.FontStyle.Bold);
             this.buttonPreviousPage.Location = new System.Drawing.Point(0, 0);
             this.buttonPreviousPage.Name = "buttonPreviousPage";
             this.buttonPreviousPage.NormalBorderColour = System.Drawing.Color.FromArgb(154, 154, 154);
@@ -156,7 +156,7 @@ namespace ManagerNexoOnline.ClientApp.Bussiness.AddingDocument.Views
             // buttonAction
             // 
             this.buttonAction.BackColor = System.Drawing.Color.FromArgb(154, 154, 154);
-            this.buttonAction.Font = new System.Drawing.Font("Arial", 10F, System.Drawing.FontStyle.Bold);
+            this.buttonAction.Font = new System.Drawing.Font("Arial", 11F, System.Drawing.FontStyle.Bold);
             this.buttonAction.Location = new System.Drawing.Point(80, 0);
             this.buttonAction.Name = "buttonAction";
             this.buttonAction.NormalBorderColour = System.Drawing.Color.FromArgb(154, 154, 154);
@@ -173,7 +173,7 @@ namespace ManagerNexoOnline.ClientApp.Bussiness.AddingDocument.Views
             // buttonNextPage
             // 
             this.buttonNextPage.BackColor = System.Drawing.Color.FromArgb(154, 154, 154);
-            this.buttonNextPage.Font = new System.Drawing.Font("Arial", 10F, System.Drawing.FontStyle.Bold);
+            this.buttonNextPage.Font = new System.Drawing.Font("Arial", 11F, System.Drawing.FontStyle.Bold);
             this.buttonNextPage.Location = new System.Drawing.Point(161, 0);
             this.buttonNextPage.Name = "buttonNextPage";
             this.buttonNextPage.NormalBorderColour = System.Drawing.Color.FromArgb(154, 154, 154);
@@ -207,7 +207,7 @@ namespace ManagerNexoOnline.ClientApp.Bussiness.AddingDocument.Views
             this.labelTitle.ForeColor = System.Drawing.Color.White;
             this.labelTitle.Location = new System.Drawing.Point(46, 6);
             this.labelTitle.Name = "labelTitle";
-            this.labelTitle.Size = new System.Drawing.Size(148, 30);
+            this.labelTitle.Size = new System.Drawing.Size(190, 30);
             this.labelTitle.Text = "Nowy dokument";
             this.labelTitle.TextAlign = System.Drawing.ContentAlignment.TopCenter;
             // 
