@@ -64,7 +64,7 @@ namespace ManagerNexoOnline.ClientApp
             this.label_net.ForeColor = System.Drawing.Color.Black;
             this.label_net.Location = new System.Drawing.Point(118, 17);
             this.label_net.Name = "label_net";
-            this.label_net.Size = new System.Drawing.Size(122, 16);
+            this.label_net.Size = new System.Drawing.Size(122, 18);
             this.label_net.Text = "192.168.100.100";
             this.label_net.TextAlign = System.Drawing.ContentAlignment.TopRight;
             // 

@@ -279,7 +279,7 @@ namespace ManagerNexoOnline.ClientApp.Okna
             this.labelInfoWersjaDemonstracyjna.ForeColor = System.Drawing.Color.Red;
             this.labelInfoWersjaDemonstracyjna.Location = new System.Drawing.Point(31, 94);
             this.labelInfoWersjaDemonstracyjna.Name = "labelInfoWersjaDemonstracyjna";
-            this.labelInfoWersjaDemonstracyjna.Size = new System.Drawing.Size(183, 20);
+            this.labelInfoWersjaDemonstracyjna.Size = new System.Drawing.Size(205, 20);
             this.labelInfoWersjaDemonstracyjna.Text = "Wersja demonstracyjna !";
             // 
             // labelInfoSN

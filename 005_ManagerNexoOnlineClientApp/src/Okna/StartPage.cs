@@ -34,8 +34,10 @@ namespace ManagerNexoOnline.ClientApp.Okna
         { 
             DisplayProgramInfo();
             // Shown and refreshed at once, so the splash is visible while startup continues on the
-            // same thread.
+            // same thread. Under X11 the window is mapped and painted only when its events are
+            // handled, hence DoEvents.
             this.Show();
+            Application.DoEvents();
             this.Refresh();
            
         }
