@@ -19,15 +19,20 @@ namespace ManagerNexoOnline.ClientApp
         private DevicesController _devicesController;
 
         private static ApplicationController applicationControllerInstance = null;
+        private static readonly object instanceLocker = new object();
 
         /// <summary>
-        /// No lock is taken, so the first call must come from a single thread.
+        /// The first calls come at once from the tray icon's thread and the main window's thread,
+        /// so the instance is made under a lock.
         /// </summary>
         public static ApplicationController GetInstance()
         {
-            if (applicationControllerInstance == null)
+            lock (instanceLocker)
             {
-                applicationControllerInstance = new ApplicationController();
+                if (applicationControllerInstance == null)
+                {
+                    applicationControllerInstance = new ApplicationController();
+                }
             }
 
             return applicationControllerInstance;
@@ -122,23 +127,23 @@ namespace ManagerNexoOnline.ClientApp
         }
 
         /// <summary>
-        /// data must be ReceivedData for ReceivedData and HandleClient for the three disconnect
+        /// data must be ReceivedData for ClientSendCommand and HandleClient for the three disconnect
         /// kinds, which are all handled alike.
         /// </summary>
         public void Update(NetworkInfo info, object data)
         {
             switch (info)
             {
-                case NetworkInfo.ReceivedData:
+                case NetworkInfo.ClientSendCommand:
                     ClientSendCommand((ReceivedData)data);
                     break;
-                case NetworkInfo.ClientDisconnectedBySocketError:
+                case NetworkInfo.ClientDisconnected:
                     ClientDisconnected((HandleClient)data);
                     break;
-                case NetworkInfo.ClientDisconnectedBySocketException:
+                case NetworkInfo.ClientInactivityTimeout:
                     ClientDisconnected((HandleClient)data);
                     break;
-                case NetworkInfo.ClientDisconnectedByNotHandleSocketException:
+                case NetworkInfo.ClientPingTimeout:
                     ClientDisconnected((HandleClient)data);
                     break;
                 default:

@@ -249,14 +249,14 @@ namespace ManagerNexoOnline.ClientApp
         {
             switch (info)
             {
-                case DeviceMessage.SuccessfullIdentification:
+                case DeviceMessage.DeviceSuccesfullIdentification:
                     var connectedCollector = (ConnectedCollector)data;
                     DeviceSuccesfullIdentification(connectedCollector.IpAddress, connectedCollector.User);
                     break;
-                case DeviceMessage.ConnectedDevicesQuantityInfo:
+                case DeviceMessage.ConnectedDevicesQuantity:
                     ConnectedDevicesQuantityInfo((int)data);
                     break;
-                case DeviceMessage.Disconnected:
+                case DeviceMessage.DeviceDisconnected:
                     connectedCollector = (ConnectedCollector)data;
                     DeviceDisconnected(connectedCollector.IpAddress, connectedCollector.User);
                     break;

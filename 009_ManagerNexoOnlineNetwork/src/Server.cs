@@ -41,9 +41,10 @@ namespace ManagerNexoOnline.Network
             _serverListenerThread = new Thread(StartInSeparatedThread);
             _serverListenerThread.IsBackground = true;
             _serverListenerThread.Priority = ThreadPriority.BelowNormal;
-            _serverListenerThread.Start();
+            // Set before the thread runs, so that a failed bind on it leaves the server stopped.
             IsServerStarted = true;
             _forcedClose = false;
+            _serverListenerThread.Start();
         }
 
         private void StartInSeparatedThread()
@@ -72,6 +73,7 @@ namespace ManagerNexoOnline.Network
 
             catch (Exception ex)
             {
+                IsServerStarted = false;
                 InformObserwers(NetworkInfo.ErrorStartServer, ex.Message);
                 return;
             }

@@ -52,11 +52,11 @@ namespace ManagerNexoOnline.ClientApp.RequestHandling
 
         private KomunikatClass InitResponse()
         {
-            KomunikatClass communique = new KomunikatClass(RodzajTabeli.BrakTabeliDanych);
-            communique.KomunikatTyp = RodzajKomunikatu.Odpowiedz;
+            KomunikatClass communique = new KomunikatClass(RodzajTabeli.Pusta);
+            communique.KomunikatTyp = RodzajKomunikatu.answer;
             // The reply carries the same command as the request.
             communique.KomunikatKomenda = _communique.KomunikatKomenda;
-            communique.KomunikatWymagaOdpowiedzi = Odpowiedz.Brak;
+            communique.KomunikatWymagaOdpowiedzi = Odpowiedz.NIE;
 
             return communique;
         }

@@ -46,12 +46,12 @@ namespace ManagerNexoOnline.ClientApp.RequestHandling
 
         private KomunikatClass InitResponseForAddingNewProductRequest()
         {
-            KomunikatClass communique = new KomunikatClass(RodzajTabeli.GenerycznaTabelaDanychJeden);
+            KomunikatClass communique = new KomunikatClass(RodzajTabeli.Pusta);
             communique.Pole10 = string.Empty;
             // The reply command is fixed to AddProductRequest, whatever the request carried.
-            communique.KomunikatKomenda = Komenda.AddProductRequest;
-            communique.KomunikatTyp = RodzajKomunikatu.Odpowiedz;
-            communique.KomunikatWymagaOdpowiedzi = Odpowiedz.Brak;
+            communique.KomunikatKomenda = Komenda.AddNewProduct;
+            communique.KomunikatTyp = RodzajKomunikatu.answer;
+            communique.KomunikatWymagaOdpowiedzi = Odpowiedz.NIE;
             // Starts at -1, so a reply counts as a failure unless PrepareResponse sets 1.
             communique.ValueInt = -1;
             communique.ValueString = string.Empty;

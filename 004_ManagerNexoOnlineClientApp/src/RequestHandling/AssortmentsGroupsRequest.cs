@@ -83,11 +83,11 @@ namespace ManagerNexoOnline.ClientApp.RequestHandling
         /// <returns>Response.</returns>
         private KomunikatClass InitResponseForProductByBarcodeRequest()
         {
-            KomunikatClass response = new KomunikatClass(RodzajTabeli.Dane);
+            KomunikatClass response = new KomunikatClass(RodzajTabeli.Pusta);
             // The response carries the same command that came in with the request.
             response.KomunikatKomenda = _command;
-            response.KomunikatTyp = RodzajKomunikatu.Komunikat;
-            response.KomunikatWymagaOdpowiedzi = Odpowiedz.Tak;
+            response.KomunikatTyp = RodzajKomunikatu.answer;
+            response.KomunikatWymagaOdpowiedzi = Odpowiedz.TAK;
 
             // Id is an int column. A group Id that cannot be converted to int fails when the row
             // is filled.

@@ -112,10 +112,10 @@ namespace ManagerNexoOnline.ClientApp.RequestHandling
         /// <returns>Response.</returns>
         private KomunikatClass InitResponseForContractorsByNameRequest()
         {
-            KomunikatClass response = new KomunikatClass(RodzajTabeli.Dane);
+            KomunikatClass response = new KomunikatClass(RodzajTabeli.Pusta);
             response.KomunikatKomenda = _command;
-            response.KomunikatTyp = RodzajKomunikatu.Komunikat;
-            response.KomunikatWymagaOdpowiedzi = Odpowiedz.Tak;
+            response.KomunikatTyp = RodzajKomunikatu.answer;
+            response.KomunikatWymagaOdpowiedzi = Odpowiedz.TAK;
 
             // The column order here sets the table layout. Rows are filled by column name, so the
             // order of assignments in PrepareResponse does not matter.

@@ -51,8 +51,8 @@ namespace ManagerNexoOnline.ClientApp.RequestHandling
         private KomunikatClass InitResponseForDocumentsTypesRequest()
         {
             // The reply command is fixed to InfoAboutDocumentsKindsRequest for every subclass.
-            KomunikatClass communique = new KomunikatClass(RodzajTabeli.BrakTabeliDanych)
-            { KomunikatKomenda = Komenda.InfoAboutDocumentsKindsRequest, KomunikatTyp = RodzajKomunikatu.Odpowiedz, KomunikatWymagaOdpowiedzi = Odpowiedz.Brak };
+            KomunikatClass communique = new KomunikatClass(RodzajTabeli.Pusta)
+            { KomunikatKomenda = Komenda.GetAllDocumentsTypes, KomunikatTyp = RodzajKomunikatu.answer, KomunikatWymagaOdpowiedzi = Odpowiedz.NIE };
 
             // These names must match the keys written in PrepareResponse. Nazwa carries the type
             // shortcut.

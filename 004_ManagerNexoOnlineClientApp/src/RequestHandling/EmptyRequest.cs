@@ -17,7 +17,7 @@ namespace ManagerNexoOnline.ClientApp.RequestHandling
 
         public KomunikatClass GetResponse()
         {
-            return new KomunikatClass(RodzajTabeli.BrakTabeliDanych);
+            return new KomunikatClass(RodzajTabeli.Pusta);
         }
     }
 }

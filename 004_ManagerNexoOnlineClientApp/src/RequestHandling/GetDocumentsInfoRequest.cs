@@ -57,10 +57,10 @@ namespace ManagerNexoOnline.ClientApp.RequestHandling
 
         private KomunikatClass InitResponseForAddingNewProductRequest()
         {
-            KomunikatClass communique = new KomunikatClass(RodzajTabeli.GenerycznaTabelaDanychDwa);
-            communique.KomunikatTyp = RodzajKomunikatu.Odpowiedz;
+            KomunikatClass communique = new KomunikatClass(RodzajTabeli.Dokument);
+            communique.KomunikatTyp = RodzajKomunikatu.answer;
             communique.KomunikatKomenda = _command;
-            communique.KomunikatWymagaOdpowiedzi = Odpowiedz.Brak;
+            communique.KomunikatWymagaOdpowiedzi = Odpowiedz.NIE;
             // ValueInt 1 and an empty ValueString are sent even when no rows are found. An empty
             // result is an empty table.
             communique.ValueString = string.Empty;

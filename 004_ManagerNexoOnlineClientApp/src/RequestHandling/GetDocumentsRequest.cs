@@ -87,10 +87,10 @@ namespace ManagerNexoOnline.ClientApp.RequestHandling
 
         private KomunikatClass InitResponseForAddingNewProductRequest()
         {
-            KomunikatClass communique = new KomunikatClass(RodzajTabeli.GenerycznaTabelaDanychTrzy);
-            communique.KomunikatTyp = RodzajKomunikatu.Odpowiedz;
+            KomunikatClass communique = new KomunikatClass(RodzajTabeli.DokumentKompletacja);
+            communique.KomunikatTyp = RodzajKomunikatu.answer;
             communique.KomunikatKomenda = _communique.KomunikatKomenda;
-            communique.KomunikatWymagaOdpowiedzi = Odpowiedz.Brak;
+            communique.KomunikatWymagaOdpowiedzi = Odpowiedz.NIE;
 
             return communique;
         }

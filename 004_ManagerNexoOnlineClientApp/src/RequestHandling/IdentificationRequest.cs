@@ -74,7 +74,7 @@ namespace ManagerNexoOnline.ClientApp.RequestHandling
             // A rejected login and an exception give the same "Error" reply.
             if (isSuccess && !IsError)
             {
-                response = new KomunikatClass(RodzajTabeli.BrakTabeliDanych)
+                response = new KomunikatClass(RodzajTabeli.Pusta)
                 {
                     Pole01 = _successText,
                     Pole02 = "Identyfikacja użytkownika przebiegła pomyślnie"
@@ -82,7 +82,7 @@ namespace ManagerNexoOnline.ClientApp.RequestHandling
             }
             else
             {
-                response = new KomunikatClass(RodzajTabeli.BrakTabeliDanych)
+                response = new KomunikatClass(RodzajTabeli.Pusta)
                 {
                     Pole01 = _errorText,
                     Pole02 = "Błąd identyfikacji użytkownika"

@@ -52,7 +52,7 @@ namespace ManagerNexoOnline.ClientApp.RequestHandling
         {
             // Only the command is set on this reply. Type and answer flag are not set here, unlike
             // the other replies.
-            KomunikatClass communique = new KomunikatClass(RodzajTabeli.BrakTabeliDanych);
+            KomunikatClass communique = new KomunikatClass(RodzajTabeli.Pusta);
             communique.KomunikatKomenda = _communique.KomunikatKomenda;
 
             return communique;

@@ -50,10 +50,10 @@ namespace ManagerNexoOnline.ClientApp.RequestHandling
 
         private KomunikatClass InitResponseForAddingNewProductRequest()
         {
-            KomunikatClass communique = new KomunikatClass(RodzajTabeli.BrakTabeliDanych);
-            communique.KomunikatTyp = RodzajKomunikatu.Odpowiedz;
+            KomunikatClass communique = new KomunikatClass(RodzajTabeli.Pusta);
+            communique.KomunikatTyp = RodzajKomunikatu.answer;
             communique.KomunikatKomenda = _communique.KomunikatKomenda;
-            communique.KomunikatWymagaOdpowiedzi = Odpowiedz.Brak;
+            communique.KomunikatWymagaOdpowiedzi = Odpowiedz.NIE;
 
             return communique;
         }

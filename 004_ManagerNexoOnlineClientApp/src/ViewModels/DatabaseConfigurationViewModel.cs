@@ -1,10 +1,7 @@
 using ManagerNexoOnline.ClientApp.Database;
-using ManagerNexoOnline.ClientApp.Helpers;
 using ManagerNexoOnline.ClientApp.Interfaces;
 using ManagerNexoOnline.ClientApp.Properties;
 using ManagerNexoOnline.Common;
-using ManagerNexoOnline.Common.Enumerators;
-using ManagerNexoOnline.DevicesManagement.Data;
 using ManagerNexoOnline.Infrastructure;
 using ManagerNexoOnline.Network;
 using SubiektNexo;
