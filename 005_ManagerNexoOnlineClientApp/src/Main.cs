@@ -292,23 +292,32 @@ namespace ManagerNexoOnline.ClientApp
         private void WirelessNetworkOutOfRange()
         {
             // Notifications come from monitor threads; BeginInvoke moves the UI change to the
-            // form's thread without blocking the caller.
-            BeginInvoke(new MethodInvoker(
-                 delegate()
-                 {
-                     WirelessNetworkOutOfRangeNotify();
-                 }
-             ));
+            // form's thread without blocking the caller. Before the form has its handle (the
+            // first tick can come while start-up still runs) the notice is dropped.
+            try
+            {
+                BeginInvoke(new MethodInvoker(
+                     delegate()
+                     {
+                         WirelessNetworkOutOfRangeNotify();
+                     }
+                 ));
+            }
+            catch (InvalidOperationException) { }
         }
 
         private void WirelessNetworkInRange(bool IsAssociated)
         {
-            BeginInvoke(new MethodInvoker(
-                 delegate()
-                 {
-                     WirelessNetworkInRangeNotify(IsAssociated);
-                 }
-             ));
+            try
+            {
+                BeginInvoke(new MethodInvoker(
+                     delegate()
+                     {
+                         WirelessNetworkInRangeNotify(IsAssociated);
+                     }
+                 ));
+            }
+            catch (InvalidOperationException) { }
         }
 
         /// <summary>
