@@ -1,0 +1,280 @@
+using System;
+using System.Collections.Concurrent;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading;
+using ManagerNexoOnline.Common;
+using ManagerNexoOnline.DevicesManagement;
+using ManagerNexoOnline.Network;
+using Xunit;
+
+namespace Server.Tests
+{
+    public class MessageProtocolTests
+    {
+        [Fact]
+        public void MessageSentOverTcpIsReadBackWithCommandFieldsAndRows()
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            using (var client = new TcpClient())
+            {
+                client.Connect(IPAddress.Loopback, ((IPEndPoint)listener.LocalEndpoint).Port);
+                using (var accepted = listener.AcceptTcpClient())
+                {
+                    var sent = new KomunikatClass(RodzajTabeli.Towar);
+                    sent.KomunikatKomenda = Komenda.GetProductsByBarcode;
+                    sent.KomunikatTyp = RodzajKomunikatu.answer;
+                    sent.ValueInt = 7;
+                    sent.Pole03 = "abc";
+                    sent.Tabela.Rows.Add(1, "SYM", "Nazwa", "", "5900000000001", "", 12.30m, 10m, 4m, "", "", "", "", "", "szt", 23m, 0m, "PLN", 0m);
+                    sent.Send(client);
+
+                    KomunikatClass read = Read(accepted.GetStream());
+                    Assert.Equal(Komenda.GetProductsByBarcode, read.KomunikatKomenda);
+                    Assert.Equal(RodzajKomunikatu.answer, read.KomunikatTyp);
+                    Assert.Equal(7, read.ValueInt);
+                    Assert.Equal("abc", read.Pole03);
+                    Assert.Single(read.Tabela.Rows);
+                    Assert.Equal("5900000000001", read.Tabela.Rows[0]["KodKreskowy"]);
+                    Assert.Equal(12.30m, read.Tabela.Rows[0]["CenaBrutto"]);
+                }
+            }
+            listener.Stop();
+        }
+
+        internal static KomunikatClass Read(Stream stream)
+        {
+            byte[] prefix = ReadExactly(stream, 10);
+            int length = int.Parse(Encoding.ASCII.GetString(prefix));
+            var komunikat = new KomunikatClass(RodzajTabeli.Pusta);
+            komunikat.Tabela.ReadXml(new MemoryStream(ReadExactly(stream, length - 10)));
+            return komunikat;
+        }
+
+        internal static byte[] ReadExactly(Stream stream, int count)
+        {
+            byte[] buffer = new byte[count];
+            int read = 0;
+            while (read < count)
+            {
+                int n = stream.Read(buffer, read, count - read);
+                if (n == 0) throw new EndOfStreamException();
+                read += n;
+            }
+            return buffer;
+        }
+    }
+
+    public class CollectorsServerTests : IDisposable
+    {
+        // Registered once: HandleClient threads walk the shared observer list while they report.
+        private static readonly Recorder _recorder = new Recorder();
+        private static readonly NetworkController _controller = new NetworkController();
+        private readonly int _port = FreePort();
+
+        static CollectorsServerTests()
+        {
+            NetworkObservers.GetInstance().AddObserver(_recorder);
+        }
+
+        public void Dispose()
+        {
+            _controller.StopServer();
+            _recorder.Clear();
+        }
+
+        [Fact]
+        public void ServerGreetsClientHandsOnItsCommandAndReportsItsDisconnection()
+        {
+            Start("");
+            using (var client = new TcpClient("127.0.0.1", _port))
+            {
+                var stream = client.GetStream();
+                string greeting = Encoding.ASCII.GetString(MessageProtocolTests.ReadExactly(stream, 64));
+                Assert.StartsWith("MGT Online;", greeting);
+
+                var komunikat = new KomunikatClass(RodzajTabeli.Pusta);
+                komunikat.KomunikatKomenda = Komenda.GetAllWarehouses;
+                komunikat.Pole01 = "x";
+                komunikat.Send(client);
+
+                var received = (ReceivedData)_recorder.Wait(NetworkInfo.ClientSendCommand);
+                Assert.Equal(Komenda.GetAllWarehouses, received.Komunikat.KomunikatKomenda);
+                Assert.Equal("x", received.Komunikat.Pole01);
+            }
+            Assert.IsType<HandleClient>(_recorder.Wait(NetworkInfo.ClientDisconnected));
+        }
+
+        [Fact]
+        public void MessageArrivingInPiecesIsReadWhole()
+        {
+            Start("");
+            using (var client = new TcpClient("127.0.0.1", _port))
+            {
+                client.GetStream().ReadTimeout = 5000;
+                MessageProtocolTests.ReadExactly(client.GetStream(), 64);
+                var komunikat = new KomunikatClass(RodzajTabeli.Pusta);
+                komunikat.KomunikatKomenda = Komenda.GetAllVatsRates;
+                byte[] bytes = Frame(komunikat);
+                client.Client.Send(bytes, 0, 10, SocketFlags.None);
+                Thread.Sleep(200);
+                client.Client.Send(bytes, 10, 100, SocketFlags.None);
+                Thread.Sleep(200);
+                client.Client.Send(bytes, 110, bytes.Length - 110, SocketFlags.None);
+
+                var received = (ReceivedData)_recorder.Wait(NetworkInfo.ClientSendCommand);
+                Assert.Equal(Komenda.GetAllVatsRates, received.Komunikat.KomunikatKomenda);
+            }
+        }
+
+        [Fact]
+        public void BannedClientIsNotHandedOn()
+        {
+            Start("10.1.2.3;127.0.0.1");
+            using (var client = new TcpClient("127.0.0.1", _port))
+            {
+                Thread.Sleep(500);
+                Assert.False(_recorder.Has(NetworkInfo.ClientConnected));
+            }
+        }
+
+        [Fact]
+        public void StoppingTheServerStopsItsClients()
+        {
+            Start("");
+            using (var client = new TcpClient("127.0.0.1", _port))
+            {
+                var stream = client.GetStream();
+                MessageProtocolTests.ReadExactly(stream, 64);
+                _recorder.Wait(NetworkInfo.ClientConnected);
+
+                _controller.StopServer();
+
+                stream.ReadTimeout = 5000;
+                Assert.Equal(0, stream.Read(new byte[1], 0, 1));
+                Assert.False(_controller.IsServerRunning());
+            }
+        }
+
+        private void Start(string bannedIps)
+        {
+            _controller.SetParameters(new TestNetworkParameters { ServerIP = "127.0.0.1", ServerPort = _port, ServerTimeout = 5, TabelaBannedIP = bannedIps });
+            _controller.StartServer();
+            _recorder.Wait(NetworkInfo.ServerStartedSuccesfull);
+        }
+
+        private static byte[] Frame(KomunikatClass komunikat)
+        {
+            var xml = new MemoryStream();
+            komunikat.Tabela.WriteXml(xml, XmlWriteMode.WriteSchema);
+            var framed = new MemoryStream();
+            framed.Write(Encoding.ASCII.GetBytes((xml.Length + 10).ToString("0000000000")), 0, 10);
+            xml.WriteTo(framed);
+            return framed.ToArray();
+        }
+
+        private static int FreePort()
+        {
+            var l = new TcpListener(IPAddress.Loopback, 0);
+            l.Start();
+            int port = ((IPEndPoint)l.LocalEndpoint).Port;
+            l.Stop();
+            return port;
+        }
+
+        private class Recorder : INetworkObserver
+        {
+            private readonly BlockingCollection<Tuple<NetworkInfo, object>> _events = new BlockingCollection<Tuple<NetworkInfo, object>>();
+            private readonly ConcurrentBag<NetworkInfo> _seen = new ConcurrentBag<NetworkInfo>();
+
+            public void Update(NetworkInfo info, object data)
+            {
+                _seen.Add(info);
+                _events.Add(Tuple.Create(info, data));
+            }
+
+            public bool Has(NetworkInfo info) { return _seen.Contains(info); }
+
+            public void Clear()
+            {
+                Thread.Sleep(300);
+                Tuple<NetworkInfo, object> e;
+                while (_events.TryTake(out e)) { }
+                while (_seen.TryTake(out NetworkInfo i)) { }
+            }
+
+            public object Wait(NetworkInfo info)
+            {
+                Tuple<NetworkInfo, object> e;
+                while (_events.TryTake(out e, 10000))
+                {
+                    if (e.Item1 == info) return e.Item2;
+                }
+                throw new TimeoutException(info.ToString());
+            }
+        }
+
+        private class TestNetworkParameters : INetworkParameters
+        {
+            public string ServerIP { get; set; }
+            public int ServerPort { get; set; }
+            public int ServerTimeout { get; set; }
+            public bool PingUse { get; set; }
+            public int PingTimeout { get; set; }
+            public int PingInterval { get; set; }
+            public int PingRetry { get; set; }
+            public bool InactivityCheck { get; set; }
+            public int InactivityInterval { get; set; }
+            public bool DowolnyAdapter { get; set; }
+            public bool StartupWithOS { get; set; }
+            public string TabelaBannedIP { get; set; }
+        }
+    }
+
+    public class DevicesControllerTests
+    {
+        [Fact]
+        public void AddingDeviceReplacesOneWithTheSameAddressAndRemovingReportsTheCount()
+        {
+            ConnectedCollectors.GetInstance().RemoveAll();
+            var counts = new Counts();
+            DevicesObservers.GetInstance().AddObserver(counts);
+            try
+            {
+                var controller = new DevicesController();
+                controller.AddDevice(new ConnectedCollector { Id = "1", IpAddress = "10.0.0.5" });
+                controller.AddDevice(new ConnectedCollector { Id = "2", IpAddress = "10.0.0.6" });
+                var again = new ConnectedCollector { Id = "3", IpAddress = "10.0.0.5" };
+                controller.AddDevice(again);
+
+                Assert.Equal(new[] { 1, 2, 2 }, counts.Quantities.ToArray());
+                Assert.Null(controller.GetById("1"));
+                Assert.Same(again, controller.GetById("3"));
+
+                controller.RemoveDevice(again);
+                Assert.Equal(1, counts.Quantities[3]);
+                Assert.Equal(1, controller.GetConnectedDevicesQuantity());
+            }
+            finally
+            {
+                DevicesObservers.GetInstance().RemoveObserver(counts);
+                ConnectedCollectors.GetInstance().RemoveAll();
+            }
+        }
+
+        private class Counts : IDeviceObserver
+        {
+            public readonly System.Collections.Generic.List<int> Quantities = new System.Collections.Generic.List<int>();
+
+            public void Update(DeviceMessage info, object data)
+            {
+                if (info == DeviceMessage.ConnectedDevicesQuantity) Quantities.Add((int)data);
+            }
+        }
+    }
+}
