@@ -70,17 +70,33 @@ namespace Server.Tests
         }
     }
 
-    public class CollectorsServerTests : IDisposable
+    public class CollectorsServerTests : IDisposable, IClassFixture<CollectorsServerTests.OneController>
     {
-        // Registered once: HandleClient threads walk the shared observer list while they report.
-        private static readonly Recorder _recorder = new Recorder();
-        private static readonly NetworkController _controller = new NetworkController();
-        private readonly int _port = FreePort();
-
-        static CollectorsServerTests()
+        // One NetworkController a process, as the program has (004's ApplicationController may have made it
+        // already); two would each greet and read every client. The recorder goes first in the observer list
+        // so that no other observer's failure hides an event from it.
+        public class OneController : IDisposable
         {
-            NetworkObservers.GetInstance().AddObserver(_recorder);
+            private readonly bool _own;
+
+            public OneController()
+            {
+                _controller = NetworkObservers.GetInstance().GetAll().OfType<NetworkController>().FirstOrDefault();
+                _own = _controller == null;
+                if (_own) _controller = new NetworkController();
+                NetworkObservers.GetInstance().GetAll().Insert(0, _recorder);
+            }
+
+            public void Dispose()
+            {
+                NetworkObservers.GetInstance().RemoveObserver(_recorder);
+                if (_own) NetworkObservers.GetInstance().RemoveObserver(_controller);
+            }
         }
+
+        private static readonly Recorder _recorder = new Recorder();
+        private static NetworkController _controller;
+        private readonly int _port = FreePort();
 
         public void Dispose()
         {
