@@ -21,7 +21,7 @@ namespace ManagerNexoOnline.ClientApp.ViewModels
         ICommand _stopServerCommand;
 
         string _serverStatus;
-        string _serverAddress = ParametersContainer.Instance.ServerIP;
+        string _serverAddress;
         int _serverPort = ParametersContainer.Instance.ServerPort;
         int _connectedDevices;
 
@@ -31,6 +31,8 @@ namespace ManagerNexoOnline.ClientApp.ViewModels
         {
             _serverStatus = ApplicationController.GetInstance().IsServerRunning() ? SERVER_STARTED : SERVER_STOPPED;
             _connectedDevices = ApplicationController.GetInstance().GetConnectedDevicesQuantity();
+            // The address the server listens on, as it finds it from the settings.
+            _serverAddress = new HostAddress().Get().ToString();
 
             NetworkObservers.GetInstance().AddObserver(this);
             DevicesObservers.GetInstance().AddObserver(this);
