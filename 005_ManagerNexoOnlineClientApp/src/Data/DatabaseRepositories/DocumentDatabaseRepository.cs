@@ -123,16 +123,16 @@ namespace ManagerNexoOnline.ClientApp.Data.DatabaseRepositories
         /// <summary>
         /// Only documents whose Completion is false count, so a completion document with the same
         /// name gives false. The name match is exact and case-sensitive. A read error also gives
-        /// false, with the error in info.
+        /// false, with the error in info. The document exceptDocumentId (the one being edited) does not count.
         /// </summary>
-        public bool CheckIfDocumentExistByName(string name, ref ServiceInfo info)
+        public bool CheckIfDocumentExistByName(string name, ref ServiceInfo info, int exceptDocumentId = -1)
         {
             bool result = false;
             
             try
             {
                 List<Document> documents = new DocumentsRepository().GetAll();
-                Document foundInDatabase = documents.Find(p => p.Completion == false && p.Name == name);
+                Document foundInDatabase = documents.Find(p => p.Completion == false && p.Name == name && p.Id != exceptDocumentId);
 
                 if(foundInDatabase != null)
                 {

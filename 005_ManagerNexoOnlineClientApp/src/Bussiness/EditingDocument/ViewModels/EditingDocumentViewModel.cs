@@ -75,6 +75,7 @@ namespace ManagerNexoOnline.ClientApp.Bussiness.EditingDocument.ViewModels
             // document whose type or warehouse is not loaded falls back to the first entry.
             Type = document.DocumentType;
             Warehouse = document.Warehouse;
+            DestinationWarehouse = document.DestinationWarehouse;
             Contractor = document.Contractor;
             Name = document.Name;
             Subtitle = document.Subtitle;

@@ -268,6 +268,8 @@ namespace ManagerNexoOnline.ClientApp.Bussiness.SelectingContractors.Views
             this.textBoxSearchingText.Name = "textBoxSearchingText";
             this.textBoxSearchingText.Size = new System.Drawing.Size(164, 26);
             this.textBoxSearchingText.TabIndex = 9;
+            this.textBoxSearchingText.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBoxSearchingText_KeyPress);
+            this.textBoxSearchingText.KeyDown += new System.Windows.Forms.KeyEventHandler(this.View_KeyDownPressed);
             // 
             // SelectingContractorsView
             // 

@@ -55,7 +55,7 @@ namespace ManagerNexoOnline.ClientApp.Data.Services.EditingDocument
         /// </summary>
         public bool CheckIfDocumentExistByName(string name, ref ServiceInfo info)
         {
-            return _documentDatabaseRepository.CheckIfDocumentExistByName(name, ref info);
+            return _documentDatabaseRepository.CheckIfDocumentExistByName(name, ref info, _document.Id);
         }
     }
 }
