@@ -16,7 +16,7 @@ namespace ManagerNexoOnline.ClientApp.Data.ServerRepositories
 
         public ICollection<Product> GetBySymbol(string symbol, int warehouseId, bool stateFromAllWarehouses, ref ServiceInfo info)
         {
-            return new GettingProducts().GetByBarcode(symbol, warehouseId, stateFromAllWarehouses, ref info);
+            return new GettingProducts().GetBySymbol(symbol, warehouseId, stateFromAllWarehouses, ref info);
         }
 
         public ICollection<Product> GetByName(string name, int warehouseId, bool stateFromAllWarehouses, ref ServiceInfo info)
