@@ -9,8 +9,8 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 using CustomMessageBox;
 using ManagerNexoOnline.ClientApp;
-using ManagerNexoOnline.ClientApp.BazaDanych.Models;
 using ManagerNexoOnline.ClientApp.Bussiness.PriceChecker.Controller;
+using ManagerNexoOnline.ClientApp.Bussiness.PriceChecker.ViewModels.PriceChecker;
 using ManagerNexoOnline.ClientApp.Bussiness.PriceChecker.Views;
 using ManagerNexoOnline.ClientApp.Common;
 using ManagerNexoOnline.ClientApp.Data.Services.PriceChecker;
@@ -20,11 +20,16 @@ using Xunit;
 namespace Collector.Tests
 {
     /// <summary>
-    /// "Sprawdzarka cen": the price checker module with its label printing, the label printer being
-    /// a TCP listener on this machine (as netcat in the README).
+    /// "Sprawdzarka cen": the price checker module asking the server program (and its ERP stand-in)
+    /// and printing labels, the label printer being a TCP listener on this machine (as netcat in
+    /// the README).
     /// </summary>
+    [Collection(RealServerFixture.Name)]
     public class PriceCheckerTests : IDisposable
     {
+        private readonly RealServerFixture _server;
+        private readonly bool _allWarehouses = Parametry.PriceCheckerGetProductStateFromAllWarehouses;
+        private readonly int _warehouse = Parametry.PriceCheckerDefaultWarehouseId;
         private readonly string _interface = Parametry.LabelPrinterInterface;
         private readonly string _address = Parametry.LabelPrinterAddressIP;
         private readonly int _port = Parametry.LabelPrinterPortTCP;
@@ -32,8 +37,11 @@ namespace Collector.Tests
         private readonly List<string> _messages = new List<string>();
         private readonly TcpListener _printer = new TcpListener(IPAddress.Loopback, 0);
 
-        public PriceCheckerTests()
+        public PriceCheckerTests(RealServerFixture server)
         {
+            _server = server;
+            _server.PointCollectorAtServer();
+            _server.Connect();
             _printer.Start();
             Parametry.LabelPrinterInterface = "TCP";
             Parametry.LabelPrinterAddressIP = "127.0.0.1";
@@ -50,6 +58,31 @@ namespace Collector.Tests
             Parametry.LabelPrinterAddressIP = _address;
             Parametry.LabelPrinterPortTCP = _port;
             Parametry.LabelPrinterTemplate = _template;
+            Parametry.PriceCheckerGetProductStateFromAllWarehouses = _allWarehouses;
+            Parametry.PriceCheckerDefaultWarehouseId = _warehouse;
+            _server.Disconnect();
+        }
+
+        /// <summary>
+        /// Main's "Sprawdzarka cen": the module's page and controller, shown; gives the view model
+        /// of the view it shows.
+        /// </summary>
+        private static PriceCheckerViewModel Open(PriceCheckerMainPage mainPage)
+        {
+            new PriceCheckerController(mainPage, new PriceCheckerService());
+            mainPage.Show();
+            var view = Descendants(mainPage).OfType<PriceCheckerView>().Single();
+            return (PriceCheckerViewModel)view.BaseViewModel;
+        }
+
+        private static IEnumerable<Control> Descendants(Control control)
+        {
+            foreach (Control child in control.Controls)
+            {
+                yield return child;
+                foreach (Control descendant in Descendants(child))
+                    yield return descendant;
+            }
         }
 
         /// <summary>
@@ -87,13 +120,51 @@ namespace Collector.Tests
             return received.Result;
         }
 
-        private static Product Sok()
+        [Fact]
+        public void A_scanned_barcode_shows_the_product_with_the_stock_of_one_warehouse_or_of_all()
         {
-            return new Product
+            Parametry.PriceCheckerGetProductStateFromAllWarehouses = false;
+            Parametry.PriceCheckerDefaultWarehouseId = 2;
+            using (var mainPage = new PriceCheckerMainPage())
             {
-                Name = "Sok jabłkowy 1 l", Symbol = "SOK1L", Barcode = "5900000000039",
-                PriceNetto = 4.99m, PriceBrutto = 5.24m, Currency = "PLN", MeasurmentUnit = "szt"
-            };
+                var viewModel = Open(mainPage);
+                viewModel.BarcodeReaded("5900000000039");
+
+                Assert.Empty(_messages);
+                Assert.True(viewModel.TextVisible);
+                Assert.Equal("Sok jabłkowy 1 l", viewModel.Product.Name);
+                Assert.Equal("SOK1L", viewModel.Product.Symbol);
+                Assert.Equal("5900000000039", viewModel.Product.Barcode);
+                Assert.Equal(4.99m.ToString("0.00"), viewModel.PriceNetto);
+                Assert.Equal(5.24m.ToString("0.00"), viewModel.PriceBrutto);
+                Assert.Equal(12m, viewModel.Product.WarehouseState);
+                Assert.Equal(string.Empty, viewModel.SearchedText);
+            }
+
+            Parametry.PriceCheckerGetProductStateFromAllWarehouses = true;
+            using (var mainPage = new PriceCheckerMainPage())
+            {
+                var viewModel = Open(mainPage);
+                viewModel.BarcodeReaded("5900000000039");
+
+                Assert.Equal("SOK1L", viewModel.Product.Symbol);
+                Assert.Equal(132m, viewModel.Product.WarehouseState);
+            }
+        }
+
+        [Fact]
+        public void An_unknown_barcode_clears_the_view_and_says_so()
+        {
+            using (var mainPage = new PriceCheckerMainPage())
+            {
+                var viewModel = Open(mainPage);
+                viewModel.BarcodeReaded("5900000000039");
+                viewModel.BarcodeReaded("5909999999999");
+
+                Assert.Equal(new[] { "Nie znaleziono produktu!" }, _messages);
+                Assert.False(viewModel.TextVisible);
+                Assert.Equal(string.Empty, viewModel.Product.Name);
+            }
         }
 
         [Fact]
@@ -102,10 +173,9 @@ namespace Collector.Tests
             var received = ReceiveAtPrinter();
             using (var mainPage = new PriceCheckerMainPage())
             {
-                var controller = new PriceCheckerController(mainPage, new PriceCheckerService());
-                mainPage.Show();
-
-                controller.ExecuteTask(2, Sok());
+                var viewModel = Open(mainPage);
+                viewModel.BarcodeReaded("5900000000039");
+                viewModel.Execute(viewModel.PrintLabelCommand);
             }
 
             string label = Read(received);
@@ -126,10 +196,9 @@ namespace Collector.Tests
             _printer.Stop();
             using (var mainPage = new PriceCheckerMainPage())
             {
-                var controller = new PriceCheckerController(mainPage, new PriceCheckerService());
-                mainPage.Show();
-
-                controller.ExecuteTask(2, Sok());
+                var viewModel = Open(mainPage);
+                viewModel.BarcodeReaded("5900000000039");
+                viewModel.Execute(viewModel.PrintLabelCommand);
             }
 
             Assert.Single(_messages);
