@@ -158,10 +158,13 @@ namespace ManagerNexoOnline.ClientApp
 
         private void ClientDisconnected(HandleClient client)
         {
-            // A client may disconnect before it was registered as a device. In that case whatever
-            // GetById returns for an unknown id goes to RemoveDevice.
+            // A client may disconnect before it was registered as a device; then there is no
+            // device to remove.
             ConnectedCollector someConnectedCollector = _devicesController.GetById(client.GetId());
-            _devicesController.RemoveDevice(someConnectedCollector);
+            if (someConnectedCollector != null)
+            {
+                _devicesController.RemoveDevice(someConnectedCollector);
+            }
         }
 
         /// <summary>

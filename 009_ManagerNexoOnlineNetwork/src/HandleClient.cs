@@ -353,7 +353,7 @@ namespace ManagerNexoOnline.Network
                 _pingPending = true;
 
                 Ping pingSender = new Ping();
-                PingReply reply = pingSender.Send(this.Ip, _pingTimeout);
+                PingReply reply = pingSender.Send(this.Ip, _pingTimeout * 1000);
 
                 _pingPending = false;
 

@@ -263,9 +263,9 @@ namespace Server.Tests
             try
             {
                 var controller = new DevicesController();
-                controller.AddDevice(new ConnectedCollector { Id = "1", IpAddress = "10.0.0.5" });
-                controller.AddDevice(new ConnectedCollector { Id = "2", IpAddress = "10.0.0.6" });
-                var again = new ConnectedCollector { Id = "3", IpAddress = "10.0.0.5" };
+                controller.AddDevice(new ConnectedCollector { Id = "1", IpAddress = "10.0.0.5", User = Operator });
+                controller.AddDevice(new ConnectedCollector { Id = "2", IpAddress = "10.0.0.6", User = Operator });
+                var again = new ConnectedCollector { Id = "3", IpAddress = "10.0.0.5", User = Operator };
                 controller.AddDevice(again);
 
                 Assert.Equal(new[] { 1, 2, 2 }, counts.Quantities.ToArray());
@@ -282,6 +282,9 @@ namespace Server.Tests
                 ConnectedCollectors.GetInstance().RemoveAll();
             }
         }
+
+        // A device is registered with its operator; the program's LogController, when one is registered, logs its login.
+        private static readonly TradingPrograms.Data.IUser Operator = new TradingPrograms.Data.User { Login = "Szef" };
 
         private class Counts : IDeviceObserver
         {

@@ -64,8 +64,9 @@ namespace ManagerNexoOnline.ClientApp.RequestHandling
 
         private IDocument AddDocument()
         {
-            // Pole06 is the new type, Pole04 the source id and Pole05 the transform type. A
-            // non-numeric value throws here, before anything is created.
+            // Pole06 is the new type, Pole04 the base document's type and Pole05 its id (the
+            // local names have them the other way round, and so are passed to CreateBasedOn as
+            // its id and type). A non-numeric value throws here, before anything is created.
             int documentType = int.Parse(_communique.Pole06);
             IDocument document = new Document()
             {

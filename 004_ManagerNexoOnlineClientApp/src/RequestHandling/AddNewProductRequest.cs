@@ -48,8 +48,8 @@ namespace ManagerNexoOnline.ClientApp.RequestHandling
         {
             KomunikatClass communique = new KomunikatClass(RodzajTabeli.Pusta);
             communique.Pole10 = string.Empty;
-            // The reply command is fixed to AddProductRequest, whatever the request carried.
-            communique.KomunikatKomenda = Komenda.AddNewProduct;
+            // The reply carries the command of the request, which the collector checks.
+            communique.KomunikatKomenda = _communique.KomunikatKomenda;
             communique.KomunikatTyp = RodzajKomunikatu.answer;
             communique.KomunikatWymagaOdpowiedzi = Odpowiedz.NIE;
             // Starts at -1, so a reply counts as a failure unless PrepareResponse sets 1.

@@ -50,9 +50,9 @@ namespace ManagerNexoOnline.ClientApp.RequestHandling
 
         private KomunikatClass InitResponseForDocumentsTypesRequest()
         {
-            // The reply command is fixed to InfoAboutDocumentsKindsRequest for every subclass.
+            // The reply carries the command of the request, which the collector checks.
             KomunikatClass communique = new KomunikatClass(RodzajTabeli.Pusta)
-            { KomunikatKomenda = Komenda.GetAllDocumentsTypes, KomunikatTyp = RodzajKomunikatu.answer, KomunikatWymagaOdpowiedzi = Odpowiedz.NIE };
+            { KomunikatKomenda = _command, KomunikatTyp = RodzajKomunikatu.answer, KomunikatWymagaOdpowiedzi = Odpowiedz.NIE };
 
             // These names must match the keys written in PrepareResponse. Nazwa carries the type
             // shortcut.

@@ -28,7 +28,8 @@ namespace ManagerNexoOnline.ClientApp.RequestHandling
         protected override IEnumerable<IDocument> GetDocuments(IUser user)
         {
             DateTime dateFrom = GetDateTimeFrom();
-            DateTime dateTo = DateTime.Today;
+            // The range ends with today's last minute, as in the search by date.
+            DateTime dateTo = DateTime.Today.AddDays(1).AddMinutes(-1);
 
             // A null type fetches all types. Warehouse and signature are then filtered in memory,
             // and Contains is case-sensitive.
