@@ -13,13 +13,20 @@ namespace ManagerNexoOnline.ClientApp.Data.DataFromServer
         public List<Document> GetAll(int warehouseId, DateTime date, int documentTypeId, ref ServiceInfo info)
         {
             Komunikat komunikat = new SubiektCPU().ZapytanieListaDokumentow(warehouseId, date, documentTypeId);
-            return GetDocuments(komunikat, ref info);
+            return SetWarehouse(GetDocuments(komunikat, ref info), warehouseId);
         }
 
         public List<Document> GetAll(int WarehouseId, string searchedText, int dateRangeId, ref ServiceInfo info)
         {
             Komunikat komunikat = new SubiektCPU().ZapytanieListaDokumentow(WarehouseId, searchedText, dateRangeId);
-            return GetDocuments(komunikat, ref info);
+            return SetWarehouse(GetDocuments(komunikat, ref info), WarehouseId);
+        }
+
+        // The rows do not name the warehouse: the documents are the searched warehouse's.
+        private List<Document> SetWarehouse(List<Document> documents, int warehouseId)
+        {
+            documents.ForEach(document => document.Warehouse.IdTradingProgram = warehouseId);
+            return documents;
         }
 
         public List<Document> GetDocuments(Komunikat communique, ref ServiceInfo info)
@@ -53,7 +60,7 @@ namespace ManagerNexoOnline.ClientApp.Data.DataFromServer
                 IdTradingProgram = (int)item["DokumentId"],
                 Name = item["NumerPelny"].ToString(),
                 Contractor = { Name = item["Kontrahent"].ToString() },
-                DocumentType = { Name = item["TypDokumentu"].ToString() }
+                DocumentType = { IdTradingProgram = (int)item["TypDokumentu"] }
             };
         }
     }

@@ -44,6 +44,8 @@ namespace ManagerNexoOnline.ClientApp.Bussiness.CompletionDocuments.Tasks
                 GetDocumentsTypes(), new DateRanges().Get());
 
             viewModel.SearchDocumentsRequestEvent += SearchDocumentsRequestEvent;
+            // Esc on the search form leaves the completion page.
+            viewModel.ReturnRequestEvent += CloseMainPage;
             CreateView(Assembly.GetExecutingAssembly(), _searchingDocumentsViewName, viewModel);
         }
 

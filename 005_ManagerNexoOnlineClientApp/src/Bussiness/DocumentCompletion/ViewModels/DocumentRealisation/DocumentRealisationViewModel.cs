@@ -109,7 +109,7 @@ namespace ManagerNexoOnline.ClientApp.Bussiness.DocumentCompletion.ViewModels.Do
                 {
                     // Recomputed on every assignment, so a subscriber added after construction
                     // only takes effect on the next change of type.
-                    DestinationWarehousePropertyEnabled = GetDestinationWarehousePropertyEnabledValue(_documentType.Id);
+                    DestinationWarehousePropertyEnabled = GetDestinationWarehousePropertyEnabledValue(_documentType.IdTradingProgram);
                 }
 
                 OnPropertyChanged("DocumentType");
