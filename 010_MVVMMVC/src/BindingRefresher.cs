@@ -42,6 +42,13 @@ namespace MVVMMVC
             if (_reading == null)
                 _reading = new List<Binding>();
 
+            // Mono binds a control only once it has a handle, and a hidden child of a shown view
+            // gets none: its bindings, the one that would show it among them, would never read.
+            if (control.DataBindings.Count > 0 && !control.IsHandleCreated && control.Parent != null && control.Parent.IsHandleCreated)
+            {
+                IntPtr handle = control.Handle;
+            }
+
             foreach (Binding binding in control.DataBindings)
             {
                 if (binding.DataSource != source || !binding.IsBinding || _reading.Contains(binding))

@@ -139,6 +139,8 @@ namespace Collector.Tests
                 Assert.Equal(5.24m.ToString("0.00"), viewModel.PriceBrutto);
                 Assert.Equal(12m, viewModel.Product.WarehouseState);
                 Assert.Equal(string.Empty, viewModel.SearchedText);
+                var printButton = Descendants(mainPage).Single(c => c.Name == "buttonPrintLabel");
+                Assert.True(printButton.Visible);
             }
 
             Parametry.PriceCheckerGetProductStateFromAllWarehouses = true;
