@@ -334,7 +334,7 @@ namespace ManagerNexoOnline.ClientApp
             return new Komunikat(TypTabeli.Pusta)
             {
                 KomunikatKomenda = KomendaKomunikatu.GetContractorsByName,
-                KomunikatTyp = TypKomunikatu.answer,
+                KomunikatTyp = TypKomunikatu.question,
                 KomunikatWymagaOdpowiedzi = KomunikatWymagaOdpowiedzi.TAK,
                 ValueString = name
             };

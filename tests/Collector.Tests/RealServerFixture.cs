@@ -33,6 +33,9 @@ namespace Collector.Tests
         /// <summary>What the collector's server icon shows: set by ConnectedEvent, cleared by DisconnectedEvent.</summary>
         public bool ServerIconConnected { get; private set; }
 
+        /// <summary>Each change of the server icon since the last Connect(): true for connected, false for failed.</summary>
+        public List<bool> ServerIconChanges { get; } = new List<bool>();
+
         /// <summary>The messages ServerConnection told its observers since the last Connect().</summary>
         public List<Message> Messages { get; } = new List<Message>();
 
@@ -58,8 +61,8 @@ namespace Collector.Tests
             WaitUntilListening();
 
             // Main does the same at its start; ServerConnection raises both events without a null check.
-            ServerConnection.GetInstance().ConnectedEvent += () => ServerIconConnected = true;
-            ServerConnection.GetInstance().DisconnectedEvent += () => ServerIconConnected = false;
+            ServerConnection.GetInstance().ConnectedEvent += () => ServerIconChanges.Add(ServerIconConnected = true);
+            ServerConnection.GetInstance().DisconnectedEvent += () => ServerIconChanges.Add(ServerIconConnected = false);
             ServerConnection.GetInstance().AddObserver(this);
         }
 
@@ -100,7 +103,8 @@ namespace Collector.Tests
         public void Connect()
         {
             Messages.Clear();
-            var connecting = new Thread(() => ServerConnection.GetInstance().ConnectToServer());
+            ServerIconChanges.Clear();
+            var connecting = new Thread(() => ServerConnection.GetInstance().ConnectToServer()) { IsBackground = true };
             connecting.Start();
             Assert.True(connecting.Join(TimeSpan.FromSeconds(30)), "ConnectToServer did not return");
         }

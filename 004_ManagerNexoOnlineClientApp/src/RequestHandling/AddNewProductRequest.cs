@@ -71,9 +71,9 @@ namespace ManagerNexoOnline.ClientApp.RequestHandling
             product.Name = komunikat.Pole03;
             product.Symbol = komunikat.Pole02;
             product.Barcode = komunikat.Pole01;
-            // The dot is swapped for a comma before parsing, so "12.50" is parsed as "12,50". This
-            // gives 12.5 only under a culture whose decimal separator is a comma.
-            product.CadastralPrice = decimal.Parse(komunikat.Pole04.Replace(".", ","));
+            // The dot is swapped for a comma and the price read as Polish, so "12.50" and "12,50"
+            // (the collector writes it in its own culture) both give 12.5 on any machine.
+            product.CadastralPrice = decimal.Parse(komunikat.Pole04.Replace(".", ","), new System.Globalization.CultureInfo("pl-PL"));
             product.AssortmentGroupId = int.Parse(komunikat.Pole06);
             // Pole07 must be a GUID string and Pole06 an integer, or parsing throws before Add is
             // called.

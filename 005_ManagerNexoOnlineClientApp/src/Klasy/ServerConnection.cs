@@ -82,20 +82,22 @@ namespace ManagerNexoOnline.ClientApp.Klasy
 
                 byte[] odpowiedz = new byte[64];
 
+                RunTimeoutChecker();
                 if (TcpKlient.Client.Receive(odpowiedz) == 0)
                 {
+                    StopTimeoutChecker();
                     TcpKlient.Close();
                     return;
                 }
+                StopTimeoutChecker();
                 string s = System.Text.Encoding.ASCII.GetString(odpowiedz, 0, odpowiedz.Length);
 
                 Connected = true;
-                ConnectedEvent();
                 MakeIdentification();
             }
             catch (Exception ex)
             {
-
+                StopTimeoutChecker();
                 string s1 = ex.Message;
                 string message = ex.ToString();
 
@@ -120,6 +122,8 @@ namespace ManagerNexoOnline.ClientApp.Klasy
                 InformObserver(Message.IdentificationError, null);
                 SendCommandAndDisconnectFromServer();
             }
+            else
+                ConnectedEvent();
         }
         private Boolean IsIdentificationSuccesfull(Komunikat response)
         {
@@ -291,6 +295,10 @@ namespace ManagerNexoOnline.ClientApp.Klasy
             {
                 message = new MemoryStream();
             }
+            finally
+            {
+                StopTimeoutChecker();
+            }
             message.Close();
             return komunikatToReturn;
         }
@@ -312,6 +320,13 @@ namespace ManagerNexoOnline.ClientApp.Klasy
             {
                 case Message.Timeout:
                     _shouldDo = false;
+                    // A blocked Receive does not see the flag: shutting the socket down ends it.
+                    try
+                    {
+                        TcpKlient.Client.Shutdown(SocketShutdown.Both);
+                    }
+                    catch
+                    { }
                     break;
                 default:
                     break;

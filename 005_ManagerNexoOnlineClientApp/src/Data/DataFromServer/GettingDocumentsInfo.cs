@@ -35,9 +35,8 @@ namespace ManagerNexoOnline.ClientApp.Data.DataFromServer
             try
             {
                 Komunikat response = SendCommuniqueAndGetResponse(communique);
-                // Parses the rows when either condition is true, so a response with some other
-                // command is still read unless ValueInt is 1.
-                if (response.KomunikatKomenda == KomendaKomunikatu.GetDocumentsInfo || response.ValueInt != 1)
+                // Only an answer to this command with ValueInt 1 (the server's success) is read.
+                if (response.KomunikatKomenda == KomendaKomunikatu.GetDocumentsInfo && response.ValueInt == 1)
                 {
                     foreach (DataRow item in response.Tabela.Rows)
                     {
