@@ -289,10 +289,12 @@ namespace Server.Tests
         private class Counts : IDeviceObserver
         {
             public readonly System.Collections.Generic.List<int> Quantities = new System.Collections.Generic.List<int>();
+            private readonly int _thread = Thread.CurrentThread.ManagedThreadId;
 
+            // Only this test's own calls: a client of an earlier test may still be leaving on its own thread.
             public void Update(DeviceMessage info, object data)
             {
-                if (info == DeviceMessage.ConnectedDevicesQuantity) Quantities.Add((int)data);
+                if (info == DeviceMessage.ConnectedDevicesQuantity && Thread.CurrentThread.ManagedThreadId == _thread) Quantities.Add((int)data);
             }
         }
     }
