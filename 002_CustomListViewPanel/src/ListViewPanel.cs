@@ -80,6 +80,19 @@ namespace CustomListViewPanel
             }
         }
 
+        /// <summary>
+        /// The SelectedItem binding works only once the panel is on a form; the row selected
+        /// before that (the first one shown) is handed to the source then.
+        /// </summary>
+        protected override void OnBindingContextChanged(EventArgs e)
+        {
+            base.OnBindingContextChanged(e);
+            if (SelectedItem != null)
+            {
+                WriteBindingData();
+            }
+        }
+
         public void SetItems(List<object> items)
         {
             _viewModel.SetItems(items);

@@ -30,6 +30,9 @@ namespace CustomListViewPanel
         private void SubsciribeEvents()
         {
             Click += item_Click;
+            // The labels take the clicks here (Mono) that pass through them to the row on CE.
+            labelKey.Click += item_Click;
+            labelValue.Click += item_Click;
             KeyDown += item_KeyDown;
         }
 

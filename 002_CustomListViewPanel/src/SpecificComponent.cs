@@ -28,6 +28,9 @@ namespace CustomListViewPanel
             labelValue.Location = new Point(0, labelKey.Bottom);
             labelValue.Height = labelValue.Font.Height + 2;
             this.Height = labelValue.Bottom;
+            // The labels take the clicks here (Mono) that pass through them to the cell on CE.
+            labelKey.Click += (sender, e) => OnClick(e);
+            labelValue.Click += (sender, e) => OnClick(e);
         }
         /// <summary>
         /// Ustawienie kluczu.

@@ -138,6 +138,8 @@ namespace ManagerNexoOnline.ClientApp.Bussiness.Documents.Tasks
         if (info.IsError)
         {
           DisplayInfo(info.Error, true);
+          // The list is read again: the document above no longer holds its local Id.
+          InvokeTaskExecutedEvent(0, new object[] { (object)true });
           return;
         }
 
@@ -148,6 +150,7 @@ namespace ManagerNexoOnline.ClientApp.Bussiness.Documents.Tasks
         DisplayInfo(message, false);
         // Task 5 receives the document after its Id has been set to IdTradingProgram.
         InvokeTaskExecutedEvent(5, new object[] { document });
+        InvokeTaskExecutedEvent(0, new object[] { (object)true });
       }
     }
 
