@@ -12,6 +12,7 @@ using InsERT.Moria.API;
 using M = global::InsERT.Moria.ModelDanych;
 
 [assembly: InternalsVisibleTo("Server.Tests")]
+[assembly: InternalsVisibleTo("Collector.Tests")]
 
 namespace InsERT.Moria.Sfera
 {
