@@ -87,7 +87,7 @@ namespace ManagerNexoOnline.ClientApp.Okna
             this.labelStatus.Font = new System.Drawing.Font("Segoe UI", 12F, System.Drawing.FontStyle.Bold);
             this.labelStatus.Location = new System.Drawing.Point(3, 16);
             this.labelStatus.Name = "labelStatus";
-            this.labelStatus.Size = new System.Drawing.Size(234, 27);
+            this.labelStatus.Size = new System.Drawing.Size(234, 44);
             this.labelStatus.Text = "Brak połączenia z serwerem";
             this.labelStatus.TextAlign = System.Drawing.ContentAlignment.TopCenter;
             // 
