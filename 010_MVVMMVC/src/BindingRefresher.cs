@@ -35,6 +35,23 @@ namespace MVVMMVC
                 }
             };
             viewModel.PropertyChanged += handler;
+            WriteSelectionsWhenMade(control);
+        }
+
+        // Mono writes a bound ComboBox's SelectedItem back only on validation, which a click on a
+        // button that takes no focus never brings: the user's choice is written when it is made.
+        private static void WriteSelectionsWhenMade(Control control)
+        {
+            ComboBox comboBox = control as ComboBox;
+            if (comboBox != null && comboBox.DataBindings["SelectedItem"] != null)
+            {
+                comboBox.SelectionChangeCommitted += delegate { comboBox.DataBindings["SelectedItem"].WriteValue(); };
+            }
+
+            foreach (Control child in control.Controls)
+            {
+                WriteSelectionsWhenMade(child);
+            }
         }
 
         private static void Refresh(Control control, object source, string propertyName)

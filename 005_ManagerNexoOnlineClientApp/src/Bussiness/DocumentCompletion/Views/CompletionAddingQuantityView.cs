@@ -161,7 +161,7 @@ namespace ManagerNexoOnline.ClientApp.Bussiness.DocumentCompletion.Views
             this.labelWarehouseState = NewLabel("labelWarehouseState", "0", 120, 115, 120, 10F, FontStyle.Bold);
             this.labelCompletionStateText.TextAlign = this.labelWarehouseStateText.TextAlign = ContentAlignment.TopCenter;
             this.labelCompletionState.TextAlign = this.labelWarehouseState.TextAlign = ContentAlignment.TopCenter;
-            this.labelAddQuantityText = NewLabel("labelAddQuantityText", "Ilość do dodania:", 19, 145, 117, 10F, FontStyle.Bold);
+            this.labelAddQuantityText = NewLabel("labelAddQuantityText", "Ilość do dodania:", 19, 145, 140, 10F, FontStyle.Bold);
             this.labelAddQuantityText.BackColor = Color.FromArgb(232, 232, 232);
             this.labelAddQuantityText.ForeColor = Color.FromArgb(154, 154, 154);
             this.textBoxQuantityToAdd = new TextBox();

@@ -85,9 +85,9 @@ namespace ManagerNexoOnline.ClientApp.Bussiness.DocumentCompletion.Views
             this.labelPositionsInfo.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(154)))), ((int)(((byte)(154)))), ((int)(((byte)(154)))));
             this.labelPositionsInfo.Font = new System.Drawing.Font("Segoe UI", 10F, System.Drawing.FontStyle.Regular);
             this.labelPositionsInfo.ForeColor = System.Drawing.Color.White;
-            this.labelPositionsInfo.Location = new System.Drawing.Point(0, 264);
+            this.labelPositionsInfo.Location = new System.Drawing.Point(0, 262);
             this.labelPositionsInfo.Name = "labelPositionsInfo";
-            this.labelPositionsInfo.Size = new System.Drawing.Size(240, 16);
+            this.labelPositionsInfo.Size = new System.Drawing.Size(240, 18);
             this.labelPositionsInfo.Text = "Skompletowano:";
             // 
             // SelectingPositionView
