@@ -247,6 +247,11 @@ namespace ManagerNexoOnline.ClientApp
         /// </summary>
         public void Update(DeviceMessage info, object data)
         {
+            if (!ParametersContainer.Instance.LogClients)
+            {
+                return;
+            }
+
             switch (info)
             {
                 case DeviceMessage.DeviceSuccesfullIdentification:
@@ -316,6 +321,11 @@ namespace ManagerNexoOnline.ClientApp
         /// </summary>
         public void Update(NetworkInfo info, object data)
         {
+            if (!IsLogged(info))
+            {
+                return;
+            }
+
             switch (info)
             {
                 case NetworkInfo.ErrorStartServer:
@@ -347,6 +357,25 @@ namespace ManagerNexoOnline.ClientApp
                     clientIP = GetClientIP((HandleClient)data);
                     ClientPingTimeout(clientIP);
                     break;
+            }
+        }
+
+        /// <summary>
+        /// Each kind of event is written only while its flag on the "Zapis zdarzeń" page is set.
+        /// </summary>
+        private bool IsLogged(NetworkInfo info)
+        {
+            switch (info)
+            {
+                case NetworkInfo.ErrorStartServer:
+                    return ParametersContainer.Instance.LogErrors;
+                case NetworkInfo.ServerStartedSuccesfull:
+                case NetworkInfo.ServerStopped:
+                    return ParametersContainer.Instance.LogServersStartStop;
+                case NetworkInfo.ClientSendCommand:
+                    return ParametersContainer.Instance.LogCommands;
+                default:
+                    return ParametersContainer.Instance.LogClients;
             }
         }
 

@@ -110,6 +110,11 @@ namespace ManagerNexoOnline.Network
                     values = new object[] { clientSocket, counter };
                     InformObserwers(NetworkInfo.ClientConnected, values);
                 }            
+                else
+                {
+                    // A banned address is refused: its connection is closed at once.
+                    clientSocket.Close();
+                }
             }
 
             if (clientSocket != null)
