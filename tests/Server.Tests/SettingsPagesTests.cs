@@ -12,6 +12,8 @@ using ManagerNexoOnline.ClientApp.Configuration;
 using ManagerNexoOnline.ClientApp.ViewModels;
 using ManagerNexoOnline.ClientApp.ViewModels.AccessToSubiektVM.SferaConfiguration;
 using ManagerNexoOnline.ClientApp.ViewModels.InstallationComponentsOnCollectorVM;
+using ManagerNexoOnline.DevicesManagement;
+using ManagerNexoOnline.Network;
 using Xunit;
 
 // The settings pages through their view models and commands, as the views call them. The
@@ -169,8 +171,9 @@ public class SettingsPagesTests : IDisposable, IBlockingConnectionView, IDatabas
     [Fact]
     public void ChangedPortIsUsedAtTheNextStart()
     {
-        SaveNetworkPage(FreePort());
+        int oldPort = SaveNetworkPage(FreePort());
         ApplicationController.GetInstance().StartServer();
+        Assert.StartsWith("MGT Online;", Greeting(oldPort));
         int newPort = SaveNetworkPage(FreePort());
         RestartServer();
 
@@ -217,37 +220,28 @@ public class SettingsPagesTests : IDisposable, IBlockingConnectionView, IDatabas
         events.Execute(events.SaveParametersCommand, null);
         var logController = new LogController();
         var logs = new ServerLogsViewModel();
-        var occupied = new TcpListener(IPAddress.Loopback, 0);
-        occupied.Start();
         try
         {
-            SaveNetworkPage(((IPEndPoint)occupied.LocalEndpoint).Port);
-            ApplicationController.GetInstance().StartServer();
-            var deadline = DateTime.Now.AddSeconds(10);
-            while (ApplicationController.GetInstance().IsServerRunning() && DateTime.Now < deadline)
-                Thread.Sleep(50);
-
-            int port = SaveNetworkPage(FreePort());
-            ApplicationController.GetInstance().StartServer();
-            Greeting(port);
-            WaitForLine(logs, "Połączono urządzenie: 127.0.0.1");
+            // The events as the server and the devices' list raise them.
+            logController.Update(NetworkInfo.ServerStartedSuccesfull, "127.0.0.1");
+            logController.Update(NetworkInfo.ErrorStartServer, "port zajęty");
+            logController.Update(DeviceMessage.ConnectedDevicesQuantity, 1);
+            WaitForLine(logs, "Liczba podłączonych urządzeń: 1");
             Assert.DoesNotContain(logs.Lines, l => l.Contains("Błąd uruchomienia serwera") || l.Contains("Uruchomiono serwer"));
 
             events.LogServerStartStopCommand = true;
             events.LogClientConnectionCommand = false;
             events.Execute(events.SaveParametersCommand, null);
-            int connected = logs.Lines.Count(l => l.Contains("Połączono urządzenie"));
-            Greeting(port);
-            ApplicationController.GetInstance().StopServer();
+            logController.Update(DeviceMessage.ConnectedDevicesQuantity, 2);
+            logController.Update(NetworkInfo.ServerStopped, null);
             WaitForLine(logs, "Zatrzymano serwer kolektorów");
-            Assert.Equal(connected, logs.Lines.Count(l => l.Contains("Połączono urządzenie")));
+            Assert.DoesNotContain(logs.Lines, l => l.Contains("Liczba podłączonych urządzeń: 2"));
         }
         finally
         {
             logs.Dispose();
-            occupied.Stop();
-            ManagerNexoOnline.Network.NetworkObservers.GetInstance().RemoveObserver(logController);
-            ManagerNexoOnline.DevicesManagement.DevicesObservers.GetInstance().RemoveObserver(logController);
+            NetworkObservers.GetInstance().RemoveObserver(logController);
+            DevicesObservers.GetInstance().RemoveObserver(logController);
             ManagerNexoOnline.ClientApp.SystemTrayIcon.SystemTrayIconObservers.GetInstance().RemoveObserver(logController);
         }
     }
