@@ -193,7 +193,11 @@ namespace Collector.Tests
             using (var page = new CompletionDocumentsMainPage())
             {
                 var search = SearchForm(page);
-                search.Type = search.DocumentTypes.Single(t => t.IdTradingProgram == 2);
+                // Chosen in the combo as the user does: the choice reaches the search criteria.
+                page.Show();
+                var types = (ComboBox)((Control)ShownView(page)).Controls.Find("comboBoxDocumentType", true).Single();
+                types.SelectedItem = search.DocumentTypes.Single(t => t.IdTradingProgram == 2);
+                typeof(ComboBox).GetMethod("OnSelectionChangeCommitted", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(types, new object[] { EventArgs.Empty });
                 DocumentsTests.Click((Control)ShownView(page), "buttonSearch");
                 var byDate = Listed(page).Single(d => d.IdTradingProgram == order.Id);
                 Assert.Equal(order.Signature, byDate.Name);
