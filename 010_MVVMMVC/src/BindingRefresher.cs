@@ -18,6 +18,7 @@ namespace MVVMMVC
 
         public static void Attach(Control control, INotifyPropertyChanged viewModel)
         {
+            WriteSelectionsOnChange(control);
             PropertyChangedEventHandler handler = null;
             handler = delegate(object sender, PropertyChangedEventArgs e)
             {
@@ -51,6 +52,30 @@ namespace MVVMMVC
             foreach (Control child in control.Controls)
             {
                 WriteSelectionsWhenMade(child);
+            }
+        }
+
+        /// <summary>
+        /// Nor does Mono write a ComboBox's SelectedItem to the source (there is no
+        /// SelectedItemChanged event, and it writes nothing when the control is validated): a
+        /// change of the selection writes it, unless the change comes from reading the source.
+        /// </summary>
+        private static void WriteSelectionsOnChange(Control control)
+        {
+            ComboBox comboBox = control as ComboBox;
+            if (comboBox != null && comboBox.DataBindings["SelectedItem"] != null)
+            {
+                comboBox.SelectedIndexChanged += delegate
+                {
+                    Binding binding = comboBox.DataBindings["SelectedItem"];
+                    if (binding.IsBinding && (_reading == null || _reading.Count == 0))
+                        binding.WriteValue();
+                };
+            }
+
+            foreach (Control child in control.Controls)
+            {
+                WriteSelectionsOnChange(child);
             }
         }
 

@@ -41,6 +41,7 @@ namespace Collector.Tests
         private readonly string _applicationPath;
         private readonly bool _printing = Parametry.PrintingDocumentPossibilityAfterRealization;
         private readonly List<string> _messages = new List<string>();
+        private bool _addProduct;
         private readonly EventHandler _answering;
 
         public ScanningTests(RealServerFixture server)
@@ -55,7 +56,8 @@ namespace Collector.Tests
             _server.PointCollectorAtServer();
             _server.Connect();
 
-            // Every message box is read and answered: "Tak" to adding a product and to printing, else OK or "Nie".
+            // Every message box is read and answered: "Tak" to printing and, where the test says so, to
+            // adding a product; else OK or "Nie".
             _answering = (s, e) =>
             {
                 foreach (var box in Application.OpenForms.OfType<cMessageBox>().Where(f => f.Visible && f.Tag == null).ToList())
@@ -64,7 +66,7 @@ namespace Collector.Tests
                     string text = box.Controls.OfType<Label>().Single().Text;
                     _messages.Add(text);
                     var buttons = box.Controls.OfType<Panel>().SelectMany(p => p.Controls.OfType<Button>()).ToList();
-                    string answer = text == "Dodać nowy produkt?" || text == "Wydrukować dokument?" ? "Tak" : "Nie";
+                    string answer = (_addProduct && text == "Dodać nowy produkt?") || text == "Wydrukować dokument?" ? "Tak" : "Nie";
                     (buttons.FirstOrDefault(b => b.Text == answer) ?? buttons.First()).PerformClick();
                 }
             };
@@ -102,9 +104,8 @@ namespace Collector.Tests
         private static void Search(Form page, SearchingProductsMehod method, string text)
         {
             var view = (SearchingProductsView)DocumentsTests.ShownView(page);
-            var search = (SearchingProductsViewModel)view.BaseViewModel;
-            search.SelectedSearchingMethod = search.SearchingMethods.Single(m => m.Id == (int)method);
-            search.SearchedText = text;
+            ((ComboBox)view.Controls.Find("comboBoxSearchingMethod", true).Single()).SelectedIndex = (int)method;
+            view.Controls.Find("textBoxSearchingText", true).Single().Text = text;
             DocumentsTests.Click(view, "buttonSearch");
         }
 
@@ -128,14 +129,19 @@ namespace Collector.Tests
             return new PositionDatabaseRepository().GetAllForDocument(document.Id, ref info);
         }
 
+        private static Erp.IUser ErpOperator()
+        {
+            var user = new Erp.User() { Login = "Szef", Password = "nexo123",
+                SqlData = new Erp.SqlUserData() { Server = "127.0.0.1", Database = "NexoDemo", UserName = "sa", UserPassword = "" } };
+            user.Id = new SubiektNexoAdapter().Users.GetAll(user).Single(p => p.Login == "Szef").Id;
+            return user;
+        }
+
         private static Erp.IDocument ErpDocument(string signature)
         {
             var erp = new SubiektNexoAdapter();
-            var user = new Erp.User() { Login = "Szef", Password = "nexo123",
-                SqlData = new Erp.SqlUserData() { Server = "127.0.0.1", Database = "NexoDemo", UserName = "sa", UserPassword = "" } };
-            user.Id = erp.Users.GetAll(user).Single(p => p.Login == "Szef").Id;
-            int id = erp.Documents.GetByDateTime(2, DateTime.Today, DateTime.Today.AddDays(1), user).Single(d => d.Signature == signature).Id;
-            return erp.Documents.GetById(2, id, user).Single();
+            int id = erp.Documents.GetByDateTime(2, DateTime.Today, DateTime.Today.AddDays(1), ErpOperator()).Single(d => d.Signature == signature).Id;
+            return erp.Documents.GetById(2, id, ErpOperator()).Single();
         }
 
         [Fact]
@@ -188,6 +194,7 @@ namespace Collector.Tests
             var document = DocumentsTests.AddLocalDocument("ZK1", "Sklep Kowalski");
             string barcode = "29" + DateTime.Now.Ticks.ToString().Substring(8), symbol = "NOWY" + barcode.Substring(8);
             string[] vatRates = null;
+            _addProduct = true;
 
             OnDocumentsList(document, "buttonScannDocument", page =>
             {
@@ -199,7 +206,9 @@ namespace Collector.Tests
                     form.ProductSymbol = symbol;
                     form.ProductName = "Nowy produkt";
                     form.CadastralPrice = "3";
-                    form.VatRate = form.VatRates.Single(v => v.Name == "8%");
+                    DocumentsTests.Click(addingPage, "buttonNextPage");
+                    var vat = (ComboBox)((Control)DocumentsTests.ShownView(addingPage)).Controls.Find("comboBoxVateRate", true).Single();
+                    vat.SelectedIndex = 1;
                     DocumentsTests.Click(addingPage, "buttonAction");
                 });
                 Search(page, SearchingProductsMehod.ByBarcode, barcode);
@@ -212,6 +221,7 @@ namespace Collector.Tests
             var position = Positions(document).Single();
             Assert.Equal(symbol, position.Product.Symbol);
             Assert.Equal("Nowy produkt", position.Product.Name);
+            Assert.Equal(8m, new SubiektNexoAdapter().Products.GetByBarcode(barcode, ErpOperator()).Single().VatRate.Value);
             Assert.Equal(new[] { "Dodać nowy produkt?" }, _messages);
         }
 
