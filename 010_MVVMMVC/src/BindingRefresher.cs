@@ -18,6 +18,7 @@ namespace MVVMMVC
 
         public static void Attach(Control control, INotifyPropertyChanged viewModel)
         {
+            ShowEnabledOnly(control);
             WriteSelectionsOnChange(control);
             PropertyChangedEventHandler handler = null;
             handler = delegate(object sender, PropertyChangedEventArgs e)
@@ -37,6 +38,23 @@ namespace MVVMMVC
             };
             viewModel.PropertyChanged += handler;
             WriteSelectionsWhenMade(control);
+        }
+
+        // While a modal dialog is open Mono disables the other forms' controls, and a binding of
+        // Enabled writes that into its source, which is then read back: a bound Enabled only shows
+        // the source, as it does where a modal dialog leaves the controls' Enabled as it is.
+        private static void ShowEnabledOnly(Control control)
+        {
+            foreach (Binding binding in control.DataBindings)
+            {
+                if (binding.PropertyName == "Enabled")
+                    binding.DataSourceUpdateMode = DataSourceUpdateMode.Never;
+            }
+
+            foreach (Control child in control.Controls)
+            {
+                ShowEnabledOnly(child);
+            }
         }
 
         // Mono writes a bound ComboBox's SelectedItem back only on validation, which a click on a

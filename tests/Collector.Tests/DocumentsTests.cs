@@ -83,10 +83,11 @@ namespace Collector.Tests
             return (IView)mainPage.Controls.Find("panelContent", true).Single().Controls.Cast<Control>().Single();
         }
 
-        /// <summary>Clicks a button of a page or view (its Click handler runs the command in its Tag).</summary>
+        /// <summary>Clicks an enabled button of a page or view (its Click handler runs the command in its Tag).</summary>
         internal static void Click(Control owner, string buttonName)
         {
             Control button = owner.Controls.Find(buttonName, true).Single();
+            Assert.True(button.Enabled, buttonName + " is disabled");
             typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(button, new object[] { EventArgs.Empty });
         }
 
@@ -193,6 +194,9 @@ namespace Collector.Tests
                     var picking = WhenShown<SelectingContractorsMainPage>(contractorsPage => found = PickContractor(contractorsPage, "kow"));
                     Click(addingPage, "buttonSearchContractor");
                     Assert.True(picking());
+                    Click(addingPage, "buttonNextPage");
+                    Assert.IsType<AddingDocumentViewPart2>(ShownView(addingPage));
+                    form.Comments = "pilne";
                     Click(addingPage, "buttonAction");
                 });
                 Click(page, "buttonAddDocument");
@@ -205,6 +209,7 @@ namespace Collector.Tests
                 Assert.Equal("ZK", added.DocumentType.Name);
                 Assert.Equal("Magazyn sklep", added.Warehouse.Name);
                 Assert.Equal(2, added.Contractor.IdTradingProgram);
+                Assert.Equal("pilne", added.Comments);
             }
         }
 
