@@ -311,7 +311,7 @@ namespace ManagerNexoOnline.ClientApp
             return communique;
         }
 
-        public Komunikat RealiseCompletedDocumentAsAnother(Document document, int? documentTypeToRealise)
+        public Komunikat RealiseCompletedDocumentAsAnother(Document document, int? documentTypeToRealise, Warehouse targetWarehouse)
         {
             Komunikat communique = new Komunikat(TypTabeli.Dokument);
             var tableName = communique.Tabela.TableName;
@@ -325,6 +325,8 @@ namespace ManagerNexoOnline.ClientApp
             communique.Pole05 = document.IdTradingProgram.ToString();
             // A null documentTypeToRealise is sent as an empty string.
             communique.Pole06 = documentTypeToRealise.ToString();
+            // The destination warehouse (MMW) goes in Pole03, as in RealiseDocumentRequest.
+            communique.Pole03 = targetWarehouse?.IdTradingProgram.ToString();
 
             return communique;
         }

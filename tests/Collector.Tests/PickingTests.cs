@@ -323,6 +323,35 @@ namespace Collector.Tests
         }
 
         [Fact]
+        public void A_picked_order_is_realised_as_a_transfer_to_another_warehouse_and_not_to_its_own()
+        {
+            var order = Order(2, 1);
+            string number;
+            using (var page = PickingPage(Picked(order), true))
+            {
+                Scan(page, Water);
+                Scan(page, Water);
+                Scan(page, Juice);
+                var realisation = (DocumentRealisationViewModel)ShownView(page).BaseViewModel;
+                realisation.DocumentType = realisation.DocumentTypes.Single(t => t.Name == "MMW");
+                realisation.DestinationWarehouse = realisation.DestinationWarehouses.Single(w => w.IdTradingProgram == 1);
+                DocumentsTests.Click((Control)ShownView(page), "buttonRealiseDocument");
+                Assert.Contains("Magazyn docelowy musi być inny niż magazyn źródłowy.", _messages.Last());
+                realisation.DestinationWarehouse = realisation.DestinationWarehouses.Single(w => w.IdTradingProgram == 2);
+                DocumentsTests.Click((Control)ShownView(page), "buttonRealiseDocument");
+                number = _messages.Last().Replace("Utworzono dokument: ", "");
+            }
+            var transfer = InsERT.Moria.Sfera.Baza.Otworz("127.0.0.1", "NexoDemo").Dokumenty.Single(d => d.NumerWewnetrzny.PelnaSygnatura == number);
+            Assert.Equal(new[] { 1, 2 }, new[] { transfer.Magazyn.Id, transfer.MagazynDocelowy.Id });
+            Assert.Equal(new[] { 2m, 1m }, transfer.Pozycje.Select(p => p.Ilosc));
+            using (var page = new CompletionDocumentsMainPage())
+            {
+                FindByNumber(page, number);
+                Assert.Equal(number, Listed(page).Single().Name);
+            }
+        }
+
+        [Fact]
         public void The_demo_refuses_an_order_of_four_positions()
         {
             var order = Order(1, 1, 1, 1);

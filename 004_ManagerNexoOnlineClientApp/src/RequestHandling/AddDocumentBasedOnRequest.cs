@@ -73,6 +73,19 @@ namespace ManagerNexoOnline.ClientApp.RequestHandling
                 DocumentTypeId = documentType,
                 Positions = new CommuniqueToPositionsMapper().Map(_communique)
             };
+            // An MMW is a warehouse transfer to the warehouse in Pole03; the user issues and
+            // receives it, as CommuniqueToWarehouseTransferMapper has it for AddDocument.
+            if ((NexoDocumentsTypes)documentType == NexoDocumentsTypes.MMW)
+            {
+                document = new WarehouseTransfer()
+                {
+                    DocumentTypeId = documentType,
+                    Positions = document.Positions,
+                    IssuerId = User.Id,
+                    TargetWarehouseId = int.Parse(_communique.Pole03),
+                    ReceiverId = User.Id
+                };
+            }
 
             int documentId = int.Parse(_communique.Pole04);
             int documentTransformType = int.Parse(_communique.Pole05);

@@ -102,7 +102,7 @@ namespace ManagerNexoOnline.ClientApp.Services
             // positions.
             _document.Positions = _positionDatabaseRepository.GetAllForDocument(_document.Id, ref info);
                 
-            _documentsServerRepository.RealiseDocumentAsAnother(_document, targetDocumentType, ref info);
+            _documentsServerRepository.RealiseDocumentAsAnother(_document, targetDocumentType, targetWarhouse, ref info);
         }
 
         /// <summary>

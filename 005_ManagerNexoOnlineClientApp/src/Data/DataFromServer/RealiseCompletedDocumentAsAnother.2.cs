@@ -17,12 +17,12 @@ namespace ManagerNexoOnline.ClientApp.Data.DataFromServer
         /// Never throws: failures in communication land in the catch and are passed on as an error
         /// in info.
         /// </summary>
-        public void Realise(Document document, int? documentTypeToRealise, ref ServiceInfo info)
+        public void Realise(Document document, int? documentTypeToRealise, Warehouse targetWarehouse, ref ServiceInfo info)
         {
             try
             {
                 var subiektCPU = new SubiektCPU();
-                var communique = subiektCPU.RealiseCompletedDocumentAsAnother(document, documentTypeToRealise);
+                var communique = subiektCPU.RealiseCompletedDocumentAsAnother(document, documentTypeToRealise, targetWarehouse);
                 var responseCommunique = SendCommuniqueAndGetResponse(communique);
                 // Only a reply carrying the RealiseCompletedOrder command is read as a result; any
                 // other command is treated as an error.

@@ -49,10 +49,10 @@ namespace ManagerNexoOnline.ClientApp.Data.ServerRepositories
             return service.GetAll(warehouse.IdTradingProgram, documentName, dateRange.Id, ref info);
         }
 
-        public void RealiseDocumentAsAnother(Document document, DocumentType targetDocumentType, ref ServiceInfo info)
+        public void RealiseDocumentAsAnother(Document document, DocumentType targetDocumentType, Warehouse targetWarehouse, ref ServiceInfo info)
         {
             var service = new RealiseCompletedDocumentAsAnother();
-            service.Realise(document, targetDocumentType.IdTradingProgram, ref info); 
+            service.Realise(document, targetDocumentType.IdTradingProgram, targetWarehouse, ref info); 
         }
 
         public void PrintDocument(Document document, ref ServiceInfo info)

@@ -27,8 +27,15 @@ namespace SubiektNexo.Repository.Documents
 
         public override void CreateBasedOn(IDocument document, int baseDocumentId, int? baseDocumentTypeId)
         {
-            // No-op, so basing this type on another document is silently ignored.
-            return;
+            // Only base type 2 is handled, as in WZ: the order's warehouse is the source and the
+            // document brings the target and the positions; other values create nothing.
+            switch (baseDocumentTypeId)
+            {
+                case 2:
+                    document.WarehouseId = ((InsERT.Moria.ModelDanych.Dokument)_sferaContext.ClientOrders.GetById(baseDocumentId).First()).Magazyn.Id;
+                    new CreatorWM(_sferaContext).Create(document);
+                    break;
+            }
         }
 
         public override IEnumerable<IDocument> GetAll()
