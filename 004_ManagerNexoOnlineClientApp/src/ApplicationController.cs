@@ -67,7 +67,11 @@ namespace ManagerNexoOnline.ClientApp
 
         public void StartServer()
         {
-            _networkController.StartServer();
+            // A start while the server runs leaves the running server as it is.
+            if (!IsServerRunning())
+            {
+                _networkController.StartServer();
+            }
         }
 
         public void StopServer()

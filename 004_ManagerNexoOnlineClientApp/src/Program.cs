@@ -33,7 +33,12 @@ namespace ManagerNexoOnline.ClientApp
 
             InformObserwers(Information.QueryRead, requestData.KomunikatKomenda.ToString());
 
-            new Log().Info("Odebrano polecenie: {0}", requestData.KomunikatKomenda.ToString());
+            // Commands and replies are written only while "Polecenia urządzeń" is set, errors
+            // only while "Błędy" is set, as LogController has it.
+            if (ParametersContainer.Instance.LogCommands)
+            {
+                new Log().Info("Odebrano polecenie: {0}", requestData.KomunikatKomenda.ToString());
+            }
 
             // GetResponse never throws. A failed lookup or execution still yields a message, so
             // SendResponse always has something to send.
@@ -54,7 +59,7 @@ namespace ManagerNexoOnline.ClientApp
 
                 // A handler error is only logged. Whatever the handler returns is still sent to
                 // the client.
-                if (request.IsError)
+                if (request.IsError && ParametersContainer.Instance.LogErrors)
                 {
                     new Log().Error(request.Error);
                 }
@@ -65,7 +70,10 @@ namespace ManagerNexoOnline.ClientApp
             {
                 // Fallback reply is an empty Towar-kind message, the same kind Do starts from.
                 response = new KomunikatClass(RodzajTabeli.Towar);
-                new Log().Error(ex.Message);
+                if (ParametersContainer.Instance.LogErrors)
+                {
+                    new Log().Error(ex.Message);
+                }
             }
 
             return response;
@@ -85,14 +93,20 @@ namespace ManagerNexoOnline.ClientApp
                     response.Send(klient);
                 string komunikatDoGui = response.KomunikatKomenda.ToString() + " [" + klient.Client.RemoteEndPoint.ToString() + "]";
                     InformObserwers(Information.QuerySend, komunikatDoGui);
-                new Log().Info("Wysłano odpowiedź: {0}", komunikatDoGui);
+                if (ParametersContainer.Instance.LogCommands)
+                {
+                    new Log().Info("Wysłano odpowiedź: {0}", komunikatDoGui);
+                }
             }
             catch (Exception ex)
             {
                 string message = ex.Message + " [" + klient.Client.RemoteEndPoint.ToString() + "]";
 
                 InformObserwers(Information.ErrorQuerySend, message);
-                new Log().Error("Błąd podczas wysyłania odpowiedzi: {0}", message);
+                if (ParametersContainer.Instance.LogErrors)
+                {
+                    new Log().Error("Błąd podczas wysyłania odpowiedzi: {0}", message);
+                }
             }
         }
 

@@ -364,5 +364,36 @@ namespace Server.Tests
                 Assert.Contains("magazynu", refused.Pole10);
             }
         }
+
+        [Fact]
+        public void CommandAndErrorLinesAreWrittenOnlyWhileTheirEventLogFlagsAreSet()
+        {
+            bool logCommands = ParametersContainer.Instance.LogCommands, logErrors = ParametersContainer.Instance.LogErrors;
+            var logs = new ManagerNexoOnline.ClientApp.ViewModels.ServerLogsViewModel();
+            try
+            {
+                using (var collector = Identified())
+                {
+                    // The same refused document, first with "Polecenia urządzeń" and "Błędy" off, then on.
+                    foreach (bool logged in new[] { false, true })
+                    {
+                        ParametersContainer.Instance.LogCommands = logged;
+                        ParametersContainer.Instance.LogErrors = logged;
+                        collector.Ask(Komenda.AddDocument, k => { k.Pole01 = "99"; k.Pole02 = "2"; k.Pole04 = "2"; },
+                            Lines(new object[] { 0, 1, 1m, 1.99m, 0 }));
+                    }
+                }
+                ServerProgramTests.WaitForLine(logs, "Wysłano odpowiedź: AddDocument");
+                Assert.Single(logs.Lines, l => l.Contains("Odebrano polecenie: AddDocument"));
+                Assert.Single(logs.Lines, l => l.Contains("Wysłano odpowiedź: AddDocument"));
+                Assert.Single(logs.Lines, l => l.Contains(" Error Błąd podczas zapisu"));
+            }
+            finally
+            {
+                logs.Dispose();
+                ParametersContainer.Instance.LogCommands = logCommands;
+                ParametersContainer.Instance.LogErrors = logErrors;
+            }
+        }
     }
 }

@@ -68,11 +68,14 @@ public class ServerProgramTests
     }
 
     [Fact]
-    public void StartedServerGreetsAClientAndStopsListening()
+    public void StartedServerStartedAgainGreetsEachNewClientAndStopsListening()
     {
         int port = StartServerOnFreePort();
+        // "Uruchom serwer" once more while it runs.
+        ApplicationController.GetInstance().StartServer();
         try
         {
+            for (int i = 0; i < 2; i++)
             using (var client = Connect(port))
             {
                 string greeting = ReadGreeting(client);
@@ -184,7 +187,7 @@ public class ServerProgramTests
         }
     }
 
-    static void WaitForLine(ServerLogsViewModel viewModel, string text)
+    internal static void WaitForLine(ServerLogsViewModel viewModel, string text)
     {
         var deadline = DateTime.Now.AddSeconds(10);
         while (!viewModel.Lines.Any(l => l.Contains(text)))
