@@ -319,7 +319,12 @@ namespace CustomListViewPanel
         public void ClearPositions()
         {
             this.SuspendLayout();
+            var positions = panel1.Controls.Cast<Control>().ToList();
             panel1.Controls.Clear();
+            foreach (var position in positions)
+            {
+                position.Dispose();
+            }
             this.ResumeLayout();
         }
 
