@@ -36,9 +36,9 @@ namespace ManagerNexoOnline.ClientApp.Battery
             {
                 _battery.GetBatteryLevel(ref batteryLevel, ref chargerConnected);
 
-                // The level is passed to the observer only when chargerConnected comes back true.
+                // The level is passed to the observer whenever it comes back within 0-100, whether or not a charger is connected.
                 // Otherwise a fixed read error message is sent.
-                if (chargerConnected)
+                if (batteryLevel >= 0 && batteryLevel <= 100)
                 {
                     BatteryInfo batteryInfo = GetBatteryInfo(batteryLevel);
                     InformObserver(Message.BatteryLevelNotify, batteryInfo);
