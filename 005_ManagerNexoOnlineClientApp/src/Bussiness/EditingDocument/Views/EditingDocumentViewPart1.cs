@@ -50,6 +50,7 @@ namespace ManagerNexoOnline.ClientApp.Bussiness.EditingDocument.Views
             // A bound SelectedItem is not reliably written back on its own, so the change is
             // pushed to the view model by hand.
             comboBoxDocumentType.SelectedIndexChanged += comboBoxDocumentType_SelectedIndexChanged;
+            comboBoxWarehouse.SelectedIndexChanged += comboBoxDocumentType_SelectedIndexChanged;
 
             // The button's Tag carries the command, and the Click handler runs it through the view
             // model.
