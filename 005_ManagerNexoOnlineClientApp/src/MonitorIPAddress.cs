@@ -61,12 +61,12 @@ namespace ManagerNexoOnline.ClientApp
 
         public void AddObserver(IWatchingObject observer)
         {
-            _obserwers.Add(observer);
+            lock (_obserwers) { _obserwers.Add(observer); }
         }
 
         public void DeleteObserver(IWatchingObject observer)
         {
-            _obserwers.Remove(observer);
+            lock (_obserwers) { _obserwers.Remove(observer); }
         }
 
         /// <summary>
@@ -74,9 +74,11 @@ namespace ManagerNexoOnline.ClientApp
         /// </summary>
         public void InformObserver(Klasy.Message message, object data)
         {
-            // Iterates the live list; adding or removing an observer while this runs from the
-            // timer thread throws.
-            foreach (IWatchingObject item in _obserwers)
+            // Iterates a copy taken under the lock, so observers may be added or removed while
+            // this runs from the timer thread.
+            IWatchingObject[] snapshot;
+            lock (_obserwers) { snapshot = _obserwers.ToArray(); }
+            foreach (IWatchingObject item in snapshot)
             {
                 item.Update(message, data);
             }
