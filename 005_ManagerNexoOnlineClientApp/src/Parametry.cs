@@ -215,9 +215,9 @@ namespace ManagerNexoOnline.ClientApp
                 objDESCrypto = null;
                 return strDecrypted;
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                return "Wrong Input. " + ex.Message;
+                return String.Empty;
             }
         }
     }
