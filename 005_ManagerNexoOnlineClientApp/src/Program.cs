@@ -38,8 +38,8 @@ namespace ManagerNexoOnline.ClientApp
         {
             try
             {
-                // The taskbar stays hidden for the whole session. It is shown again only after the
-                // main form's message loop has ended.
+                // The taskbar stays hidden for the whole session. It is shown again after the
+                // main form's message loop has ended, or when startup fails.
                 new Taskbar().HideByMovingOutOfScreen();
 
                 // A second copy returns here, before any form or the scanner is touched.
@@ -61,7 +61,10 @@ namespace ManagerNexoOnline.ClientApp
                 // If the database cannot be initialised, startup stops and no main form is
                 // created.
                 if (!InitDatabase())
+                {
+                    new Taskbar().ShowByMovingOnScreen();
                     return;
+                }
 
                 TestConnectionWithLocalDatabase(startedPage);
                 DatabaseActualization();
@@ -137,6 +140,7 @@ namespace ManagerNexoOnline.ClientApp
             catch (Exception e)
             {
                 // Failures during startup land here. They are shown but not written to the log.
+                new Taskbar().ShowByMovingOnScreen();
                 new cMessageBox(e.Message, MessageBoxButtons.OK, "Błąd");
             }
         }
