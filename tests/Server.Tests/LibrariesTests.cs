@@ -17,7 +17,7 @@ namespace Server.Tests
     public class MessageProtocolTests
     {
         [Fact]
-        public void MessageSentOverTcpIsReadBackWithCommandFieldsAndRows()
+        public void MessageSentOverTcpIsReadBackWithCommandFieldsAndRowsAndASendOnAClosedConnectionFails()
         {
             var listener = new TcpListener(IPAddress.Loopback, 0);
             listener.Start();
@@ -42,6 +42,10 @@ namespace Server.Tests
                     Assert.Single(read.Tabela.Rows);
                     Assert.Equal("5900000000001", read.Tabela.Rows[0]["KodKreskowy"]);
                     Assert.Equal(12.30m, read.Tabela.Rows[0]["CenaBrutto"]);
+
+                    // A send on a closed connection reaches the caller, which reports it.
+                    client.Close();
+                    Assert.ThrowsAny<Exception>(() => sent.Send(client));
                 }
             }
             listener.Stop();

@@ -325,7 +325,9 @@ namespace ManagerNexoOnline.Common
             }
             catch
             {
-                // ignored
+                ms2.Close();
+                ms1.Close();
+                throw;
             }
 
             // Both buffers are closed whether the send succeeded or not.
