@@ -69,17 +69,29 @@ namespace ManagerNexoOnline.Infrastructure
 
         public void AddObserver(IConnectionToDatabaseObserver observer)
         {
-            this._observers.Add(observer);
+            lock (this._observers)
+            {
+                this._observers.Add(observer);
+            }
         }
 
         public void DeleteObserver(IConnectionToDatabaseObserver observer)
         {
-            this._observers.Remove(observer);
+            lock (this._observers)
+            {
+                this._observers.Remove(observer);
+            }
         }
 
         public void InformObserwers(ConnectionToDatabaseMessage info, Object data)
         {
-            foreach (IConnectionToDatabaseObserver observer in _observers)
+            List<IConnectionToDatabaseObserver> observers;
+            lock (_observers)
+            {
+                observers = new List<IConnectionToDatabaseObserver>(_observers);
+            }
+
+            foreach (IConnectionToDatabaseObserver observer in observers)
             {
                 observer.Update(info, data);
             }
