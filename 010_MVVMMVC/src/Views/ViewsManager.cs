@@ -55,7 +55,7 @@ namespace MVVMMVC.Views
         {
             // If nothing is active, or the key is unknown, IndexOfKey gives -1, so "next" becomes
             // index 0, the first view.
-            int activeControlIndex = _views.IndexOfKey(_activeControlKey);
+            int activeControlIndex = _activeControlKey == null ? -1 : _views.IndexOfKey(_activeControlKey);
             int nextControlIndex = activeControlIndex + 1;
             string nextControlKey = GetControlKeyByIndex(nextControlIndex);
             return nextControlKey;
@@ -63,7 +63,7 @@ namespace MVVMMVC.Views
 
         public string GetPreviousControlKey()
         {
-            int activeControlIndex = _views.IndexOfKey(_activeControlKey);
+            int activeControlIndex = _activeControlKey == null ? -1 : _views.IndexOfKey(_activeControlKey);
             // From the first view, index 0, this gives -1, and the lookup below returns null.
             int nextControlIndex = activeControlIndex - 1;
             string nextControlKey = GetControlKeyByIndex(nextControlIndex);
