@@ -101,6 +101,7 @@ namespace Lorrerio.DeviceInfo.Info.Scanner
         {
             // Does nothing if the reader was never created or was torn down.
             if(_symbolBarcodeReader != null && _symbolBarcodeReaderData != null) {
+                _symbolBarcodeReader.ReadNotify -= _systemEventHandler;
                 _symbolBarcodeReader.ReadNotify += _systemEventHandler;
                 _symbolBarcodeReader.Actions.Read(_symbolBarcodeReaderData);
             }
@@ -140,7 +141,7 @@ namespace Lorrerio.DeviceInfo.Info.Scanner
         }
 
         /// <summary>
-        /// Only the request data is disposed; the reader reference is just cleared.
+        /// The request data and the reader are disposed, and the reader reference is cleared.
         /// </summary>
         public void Dispose()
         {
@@ -148,6 +149,8 @@ namespace Lorrerio.DeviceInfo.Info.Scanner
 
             if(_symbolBarcodeReader != null) {
                 _symbolBarcodeReaderData.Dispose();
+                _symbolBarcodeReader.Actions.Disable();
+                _symbolBarcodeReader.Dispose();
                 _symbolBarcodeReader = null;
             }
 
