@@ -25,12 +25,11 @@ namespace SubiektNexo.Repository.Contractors
         }
 
 		/// <summary>
-		/// A mapping failure stops the loop and returns the contractors mapped so far, with no
-		/// error reported.
+		/// A mapping failure stops the loop and the error is passed on to the caller.
 		/// </summary>
 		public IEnumerable<IContractor> Get()
 		{
-            // The query is deferred and runs in the try below, so its errors are swallowed there.
+            // The query is deferred and runs in the try below, so its errors reach the caller too.
             IEnumerable<Podmiot> contractors = LoadContractors();
             var contractorsForNexo = new List<IContractor>();
 
@@ -45,7 +44,7 @@ namespace SubiektNexo.Repository.Contractors
             }
             catch(Exception) 
             {
-                return contractorsForNexo;
+                throw;
             }
  
 			return contractorsForNexo;
