@@ -26,7 +26,14 @@ namespace SubiektNexo.Sfera
                 sfera = new SferaSubiektNexo().Get(user);
                 // Only handles whose operator login succeeded are cached; a failed login still
                 // returns the unlogged handle.
-                if (LogOperator(user, ref sfera))
+                bool isLogged = LogOperator(user, ref sfera);
+                if (isLogged && CheckIfUserHasAlreadyInstance(subiektOperatorId))
+                {
+                    SferaInstance cachedInstance = SferaInstances.GetInstance().GetById(subiektOperatorId);
+                    cachedInstance.Sfera = sfera;
+                    cachedInstance.Login = user.Login;
+                }
+                else if (isLogged)
                 {
                     SferaInstance sferaInstance = new SferaInstance();
                     sferaInstance.Id = subiektOperatorId;
