@@ -49,6 +49,7 @@ namespace ManagerNexoOnline.ClientApp.Bussiness.AddingDocument.Views
             labelContractorText.DataBindings.Add(new Binding("Enabled", _viewModel, "ContractorPropertyEnabled", true, DataSourceUpdateMode.OnPropertyChanged));
 
             comboBoxDocumentType.SelectedIndexChanged += new EventHandler(comboBoxDocumentType_SelectedIndexChanged);
+            comboBoxWarehouse.SelectedIndexChanged += new EventHandler(comboBoxDocumentType_SelectedIndexChanged);
 
             // The command travels in Tag and is read back on click, so swapping the command object
             // only needs this line.
