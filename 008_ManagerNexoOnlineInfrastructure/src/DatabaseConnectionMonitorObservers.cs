@@ -28,12 +28,18 @@ namespace ManagerNexoOnline.Infrastructure
 
         public void AddObserver(IConnectionToDatabaseObserver observer)
         {
-            _infrastructureObservers.Add(observer);
+            lock (_infrastructureObservers)
+            {
+                _infrastructureObservers.Add(observer);
+            }
         }
 
         public void RemoveObserver(IConnectionToDatabaseObserver observer)
         {
-            _infrastructureObservers.Remove(observer);
+            lock (_infrastructureObservers)
+            {
+                _infrastructureObservers.Remove(observer);
+            }
         }
 
         /// <summary>
