@@ -7,7 +7,6 @@ using SubiektNexo.Repository.Mapping;
 using SubiektNexo.Sfera.Data;
 
 using Contractor = TradingPrograms.Data.Contractor;
-using Exception = System.Exception;
 using IContractor = TradingPrograms.Data.IContractor;
 
 using TradingPrograms.Data;
@@ -29,22 +28,15 @@ namespace SubiektNexo.Repository.Contractors
 		/// </summary>
 		public IEnumerable<IContractor> Get()
 		{
-            // The query is deferred and runs in the try below, so its errors reach the caller too.
+            // The query is deferred and runs in the loop below, so its errors reach the caller too.
             IEnumerable<Podmiot> contractors = LoadContractors();
             var contractorsForNexo = new List<IContractor>();
 
-            try
+            foreach (var contractor in contractors)
             {
-                foreach (var contractor in contractors)
-                {
-                    IContractor contractorForNexo = MapContractor(contractor);
+                IContractor contractorForNexo = MapContractor(contractor);
 
-                    contractorsForNexo.Add(contractorForNexo);
-                }
-            }
-            catch(Exception) 
-            {
-                throw;
+                contractorsForNexo.Add(contractorForNexo);
             }
  
 			return contractorsForNexo;
