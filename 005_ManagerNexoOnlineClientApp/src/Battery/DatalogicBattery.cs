@@ -36,7 +36,8 @@ namespace ManagerNexoOnline.ClientApp.Battery
             {
                 _battery.GetBatteryLevel(ref batteryLevel, ref chargerConnected);
 
-                // The level is passed to the observer whenever it comes back within 0-100, whether or not a charger is connected.
+                // The level is passed to the observer whenever it comes back within 0-100, whether
+                // or not a charger is connected.
                 // Otherwise a fixed read error message is sent.
                 if (batteryLevel >= 0 && batteryLevel <= 100)
                 {
