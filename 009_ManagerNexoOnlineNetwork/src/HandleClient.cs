@@ -212,7 +212,11 @@ namespace ManagerNexoOnline.Network
                 {
                     do
                     {
-                        int bytesRecievedCount = _clientSocket.Client.Receive(bytes);
+                        // Only the rest of the header, then only the rest of this message, is taken, so
+                        // a message that follows in the same receive stays for the next round.
+                        int bytesRecievedCount = bFirstPacket
+                            ? _clientSocket.Client.Receive(bytes, bytesTotal, 10 - bytesTotal, SocketFlags.None)
+                            : _clientSocket.Client.Receive(bytes, Math.Min(bytes.Length, nLengthExpected - bytesTotal), SocketFlags.None);
 
                         if (bytesRecievedCount == 0)
                         {
@@ -222,9 +226,11 @@ namespace ManagerNexoOnline.Network
 
                         if (bFirstPacket)
                         {
-                            nLengthExpected = Convert.ToInt32(Encoding.ASCII.GetString(bytes, 0, 10));
-                            ms.Write(bytes, 10, (bytesRecievedCount - 10));
-                            bFirstPacket = false;
+                            if (bytesTotal + bytesRecievedCount == 10)
+                            {
+                                nLengthExpected = Convert.ToInt32(Encoding.ASCII.GetString(bytes, 0, 10));
+                                bFirstPacket = false;
+                            }
                         }
 
                         else
@@ -240,7 +246,7 @@ namespace ManagerNexoOnline.Network
                         bytesTotal += bytesRead;
                         Thread.Sleep(10);
                     }
-                    while (bytesTotal < nLengthExpected);
+                    while (bFirstPacket || bytesTotal < nLengthExpected);
 
                     if (bytesRead == 0)
                     {

@@ -131,7 +131,7 @@ namespace Server.Tests
         }
 
         [Fact]
-        public void MessageArrivingInPiecesIsReadWhole()
+        public void MessagesArrivingInPiecesOrTogetherAreReadApart()
         {
             Start("");
             using (var client = new TcpClient("127.0.0.1", _port))
@@ -141,14 +141,22 @@ namespace Server.Tests
                 var komunikat = new KomunikatClass(RodzajTabeli.Pusta);
                 komunikat.KomunikatKomenda = Komenda.GetAllVatsRates;
                 byte[] bytes = Frame(komunikat);
-                client.Client.Send(bytes, 0, 10, SocketFlags.None);
+                client.Client.Send(bytes, 0, 4, SocketFlags.None);
                 Thread.Sleep(200);
-                client.Client.Send(bytes, 10, 100, SocketFlags.None);
+                client.Client.Send(bytes, 4, 106, SocketFlags.None);
                 Thread.Sleep(200);
                 client.Client.Send(bytes, 110, bytes.Length - 110, SocketFlags.None);
 
                 var received = (ReceivedData)_recorder.Wait(NetworkInfo.ClientSendCommand);
                 Assert.Equal(Komenda.GetAllVatsRates, received.Komunikat.KomunikatKomenda);
+
+                // Two messages in one send are handed on one after the other.
+                komunikat.KomunikatKomenda = Komenda.GetAllWarehouses;
+                client.Client.Send(bytes.Concat(Frame(komunikat)).ToArray());
+                received = (ReceivedData)_recorder.Wait(NetworkInfo.ClientSendCommand);
+                Assert.Equal(Komenda.GetAllVatsRates, received.Komunikat.KomunikatKomenda);
+                received = (ReceivedData)_recorder.Wait(NetworkInfo.ClientSendCommand);
+                Assert.Equal(Komenda.GetAllWarehouses, received.Komunikat.KomunikatKomenda);
             }
         }
 
