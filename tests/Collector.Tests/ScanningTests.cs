@@ -95,7 +95,7 @@ namespace Collector.Tests
                 var opened = scanning == null ? null : DocumentsTests.WhenShown(scanning);
                 DocumentsTests.Click(page, button);
                 Assert.True(opened == null || opened());
-                // The list is read again from the database after a realisation.
+                // The list holds the document under its local Id after a realisation, failed or not.
                 Assert.Equal(document.Id, list.Documents.Cast<Document>().Single(d => d.Name == document.Name).Id);
             }
         }

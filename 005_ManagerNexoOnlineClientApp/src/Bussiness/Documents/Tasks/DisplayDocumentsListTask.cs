@@ -134,14 +134,12 @@ namespace ManagerNexoOnline.ClientApp.Bussiness.Documents.Tasks
       {
         var info = new ServiceInfo();
         _documentsService.RealiseDocument(document, ref info);
-        document.Id = document.IdTradingProgram;
         if (info.IsError)
         {
           DisplayInfo(info.Error, true);
-          // The list is read again: the document above no longer holds its local Id.
-          InvokeTaskExecutedEvent(0, new object[] { (object)true });
           return;
         }
+        document.Id = document.IdTradingProgram;
 
         // The created document number is read from the second response parameter; with fewer than
         // two parameters the message shows an empty number.
