@@ -36,11 +36,10 @@ namespace ManagerNexoOnline.ClientApp
             // exists.
             new PreInitForm().Execute(this);
             InitializeComponent();
-            // Initialization must come before InitializationUI: the UI step overwrites the icons
-            // that the monitors may already have set, so the status bar starts from the failed or
-            // not-in-range images until the first notification arrives.
-            Initialization();
+            // InitializationUI comes first: it sets the failed and not-in-range icons, which the
+            // monitors and a connection made at start (auto-connect) then replace.
             InitializationUI();
+            Initialization();
             this.Show();
         }
 
