@@ -4,8 +4,7 @@ using System;
 namespace Lorrerio.DeviceInfo.Info.Scanner
 {
     /// <summary>
-    /// Symbol EMDK scanner: each read is a one-shot request that is re-armed after every successful
-    /// read.
+    /// Symbol EMDK scanner: each read is a one-shot request that is re-armed after every read.
     /// </summary>
     class ScannerMotorola : IScanner
     {
@@ -114,10 +113,10 @@ namespace Lorrerio.DeviceInfo.Info.Scanner
             ReaderData readerData = _symbolBarcodeReader.GetNextReaderData();
             if(readerData.Result == Symbol.Results.SUCCESS) {
                 SymbolHandleData(readerData);
-                // Queues the next read; after a failed read nothing is re-armed until Enable runs
-                // again.
-                StartSymbolReader();
             }
+            // Queues the next read, after a failed read as well: Enable does nothing while the
+            // scanner is enabled, so nothing else would re-arm it.
+            StartSymbolReader();
         }
 
         private void SymbolHandleData(ReaderData readerData)
